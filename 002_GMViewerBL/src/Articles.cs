@@ -247,5 +247,22 @@ namespace GMViewerBL {
 				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, e);
 			}
 		}
+
+		/// <param name="strAutoId">AutoId of the article whose categories are replaced</param>
+		/// <param name="categoryIds">the article's new categories</param>
+		public void SetArticleCategories(string strAutoId, int[] categoryIds) {
+			OleDbConnection objConnection = new OleDbConnection(DSN);
+			try {
+				objConnection.Open();
+				CreateCommand("DELETE FROM ArticlesCategories WHERE AutoId = ?", objConnection, new string[] { strAutoId }).ExecuteNonQuery();
+				foreach(int categoryId in categoryIds)
+					CreateCommand("INSERT INTO ArticlesCategories (CategoryId, AutoId) VALUES (?, ?)", objConnection, new string[] { categoryId.ToString(), strAutoId }).ExecuteNonQuery();
+				objConnection.Close();
+			}
+			catch (Exception e) {
+				objConnection.Close();
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, e);
+			}
+		}
 	}
 }

@@ -10,6 +10,14 @@ namespace GMViewerBL
 	/// </summary>
 	public class GMException : ApplicationException
 	{
+		/// <summary>
+		/// Named error ids.
+		/// </summary>
+		public class ErrorCode
+		{
+			public const int UNKNOWN_ERROR = 1;
+		}
+
 		private int m_errorId;
 		private String m_errorMessage;
 

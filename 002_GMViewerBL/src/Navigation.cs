@@ -25,7 +25,7 @@ namespace GMViewerBL
 		/// Clears and refills the article types, issues and distinct years. Clearing first keeps
 		/// repeated calls from adding duplicate rows.
 		/// </summary>
-		public void GetCronologyData(DataSets.CronologyData dsCronology)
+		public void GetCronologyData(CronologyData dsCronology)
 		{
 			try
 			{
@@ -60,7 +60,7 @@ namespace GMViewerBL
 			}
 		}
 
-		public void GetCategoryData(DataSets.CategoryData dsCategory)
+		public void GetCategoryData(CategoryData dsCategory)
 		{
 			try
 			{

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Text.RegularExpressions;
 using System.Configuration;
-using GMViewerBL.DataSets;
 
 namespace GMViewerBL
 {
@@ -206,7 +205,7 @@ namespace GMViewerBL
 					// Each token must appear at the start of a word in the tokenized column,
 					// because of the space before it, and all tokens must match. Input with no
 					// letters adds no condition.
-					AppendWhere(ref strSubWhere, "Articles.TokenizedAuthors like '% " + mAuthors.Value + "%'");
+					AppendWhere(ref strSubWhere, "Articles.TokenizedAuthors like '% " + ReplaceDiacritics(mAuthors.Value) + "%'");
 				}
 				if (strSubWhere != "")
 					AppendWhere(ref strCountWhere, "(" + strSubWhere + ")");
@@ -219,7 +218,7 @@ namespace GMViewerBL
 
 				foreach (Match mTitle in re.Matches(strTitle.Trim()))
 				{
-					AppendWhere(ref strSubWhere, "Articles.TokenizedTitle like '% " + mTitle.Value + "%'");
+					AppendWhere(ref strSubWhere, "Articles.TokenizedTitle like '% " + ReplaceDiacritics(mTitle.Value) + "%'");
 				}
 				if (strSubWhere != "")
 					AppendWhere(ref strCountWhere, "(" + strSubWhere + ")");
@@ -235,7 +234,7 @@ namespace GMViewerBL
 			selectStatement = "SELECT 0 AS [Select], Articles.[AutoId], Articles.PositionInIssue, Articles.GMId, ArticleTypes.[Name] AS [Type], ArticleSubTypes.[Name] AS [Subtype], Issues.[Year], Issues.[Name] AS [IssueNo], Articles.[ContestDate], Articles.[ContestLocation], Articles.[Title], Articles.[Authors], TargetGrades.[Name] AS [Grade], Articles.[HasSolution] AS Solution from " + strSelectFrom + strCountWhere;
 		}
 
-		public void Fill(DataSets.ResultsData dsResults, Hashtable selected)
+		public void Fill(ResultsData dsResults, Hashtable selected)
 		{
 			// New rows are allowed on the view only while this method fills the table.
 			dsResults.Results.DefaultView.AllowNew = true;
@@ -264,7 +263,7 @@ namespace GMViewerBL
 						string strSelectList = "";
 						string strSelectCategories = "";
 
-						foreach (DataSets.ResultsData.ResultsRow row in dsResults.Results.Rows)
+						foreach (ResultsData.ResultsRow row in dsResults.Results.Rows)
 						{
 							if (strSelectList == "")
 								strSelectList = "'" + row.AutoId + "'";
@@ -287,12 +286,12 @@ namespace GMViewerBL
 						da = new OleDbDataAdapter(strSelectCategories, conn);
 						da.Fill(dsResults.ArticlesCategories);
 
-						DataSets.ResultsData.ArticlesCategoriesRow[] rows;
+						ResultsData.ArticlesCategoriesRow[] rows;
 
-						foreach (DataSets.ResultsData.ResultsRow row in dsResults.Results.Rows)
+						foreach (ResultsData.ResultsRow row in dsResults.Results.Rows)
 						{
-							rows = (DataSets.ResultsData.ArticlesCategoriesRow[])dsResults.ArticlesCategories.Select("AutoId = '" + row.AutoId + "'");
-							foreach (DataSets.ResultsData.ArticlesCategoriesRow item in rows)
+							rows = (ResultsData.ArticlesCategoriesRow[])dsResults.ArticlesCategories.Select("AutoId = '" + row.AutoId + "'");
+							foreach (ResultsData.ArticlesCategoriesRow item in rows)
 							{
 								// Names are joined as "A, B" in the order they were read.
 								if (row.IsCategoriesNull())
