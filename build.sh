@@ -3,7 +3,7 @@
 # from); with "test", also builds and runs the tests.
 set -e
 cd "$(dirname "$0")"
-xbuild /nologo /v:minimal /p:Configuration=Release 002_GMViewerBL/GMViewerBL.csproj
+xbuild /nologo /v:minimal /p:Configuration=Release 001_RenroNia/RenroNia.csproj
 bash stubs/build.sh out
 mkdir -p out/Data out/Samples
 # The catalogue is made from its schema only where there is none yet: it holds the user's

@@ -47,7 +47,7 @@ namespace RenroNia
 			public string AutoId;
 			public ArticleImage()
 			{
-				status = Articles.ArticleImageStatus.Unloaded;
+				status = Articles.ArticleImageStatus.NotLoaded;
 			}
 		}
 
@@ -1056,7 +1056,7 @@ namespace RenroNia
 						// disk. The prompt is shown only when this row's disk differs from the
 						// previous row's, so several consecutive articles on a missing disk raise
 						// a single prompt. Cancel leaves the status as CDError.
-						while (images[i].status == Articles.ArticleImageStatus.CDError && preDiskName != row.DiskName.Trim())
+						while (images[i].status == Articles.ArticleImageStatus.InvalidCD && preDiskName != row.DiskName.Trim())
 						{
 							// We haven't managed to find any file in this directory. Maybe the CD is not in the drive?
 							// Load back the cursor to default.
@@ -1077,10 +1077,10 @@ namespace RenroNia
 							}
 						}
 						preDiskName = row.DiskName.Trim();
-						if (images[i].status == Articles.ArticleImageStatus.Loaded) 
+						if (images[i].status == Articles.ArticleImageStatus.OK) 
 						{
 							LoadImage(i, imageStream);
-							if (images[i].status == Articles.ArticleImageStatus.Loaded)
+							if (images[i].status == Articles.ArticleImageStatus.OK)
 							{
 								// With a single article, the width comes from the first row (the
 								// problem) only. With several articles, the widest first strip
@@ -1372,7 +1372,7 @@ namespace RenroNia
 			float measuredWidth = 0;
 			float measuredHeight = 0;
 			Articles.ArticleImageStatus status = images[imageIndex].status;
-			if (status == Articles.ArticleImageStatus.Loaded)
+			if (status == Articles.ArticleImageStatus.OK)
 			{
 				measuredWidth = (float)(images[imageIndex].images[0].Width * zoom);
 				for (int i = 0; i < images[imageIndex].images.Length; i++)
@@ -1418,7 +1418,7 @@ namespace RenroNia
 			int x = horizontalPadding - xOffset;
 			int beginY = y - yOffset;
 			Articles.ArticleImageStatus status = images[index].status;
-			if (status == Articles.ArticleImageStatus.Loaded)
+			if (status == Articles.ArticleImageStatus.OK)
 			{
 				int imageStartY = 0;
 			
@@ -1651,7 +1651,7 @@ namespace RenroNia
 				{
 					endY = -2;
 					// Find out if we can print any finite part of the image
-					if (images[articleIndex].status == Articles.ArticleImageStatus.Loaded)
+					if (images[articleIndex].status == Articles.ArticleImageStatus.OK)
 					{
 						// Cut offsets are the image rows where a page may break. Only rows below
 						// startY are considered. The last one whose scaled distance from startY

@@ -6,7 +6,7 @@ namespace RenroNia
 	using System.Resources;
 	using System.Windows.Forms;
 
-	using RenroNiaBL;
+	using GMViewerBL;
 	using System.Text;
 
 	public partial class frmMain : System.Windows.Forms.Form
@@ -108,17 +108,17 @@ namespace RenroNia
 
 			// The diacritic buttons follow the enabled state of their text box, so they must be
 			// set after the switch.
-			btnDiacTitleă.Enabled = textTitle.Enabled;
-			btnDiacTitleâ.Enabled = textTitle.Enabled;
-			btnDiacTitleî.Enabled = textTitle.Enabled;
-			btnDiacTitleş.Enabled = textTitle.Enabled;
-			btnDiacTitleţ.Enabled = textTitle.Enabled;
+			btnDiacTitleu0103.Enabled = textTitle.Enabled;
+			btnDiacTitleu00E2.Enabled = textTitle.Enabled;
+			btnDiacTitleu00EE.Enabled = textTitle.Enabled;
+			btnDiacTitleu015F.Enabled = textTitle.Enabled;
+			btnDiacTitleu0163.Enabled = textTitle.Enabled;
 
-			btnDiacAuthorsă.Enabled = textAuthors.Enabled;
-			btnDiacAuthorsâ.Enabled = textAuthors.Enabled;
-			btnDiacAuthorsî.Enabled = textAuthors.Enabled;
-			btnDiacAuthorsş.Enabled = textAuthors.Enabled;
-			btnDiacAuthorsţ.Enabled = textAuthors.Enabled;
+			btnDiacAuthorsu0103.Enabled = textAuthors.Enabled;
+			btnDiacAuthorsu00E2.Enabled = textAuthors.Enabled;
+			btnDiacAuthorsu00EE.Enabled = textAuthors.Enabled;
+			btnDiacAuthorsu015F.Enabled = textAuthors.Enabled;
+			btnDiacAuthorsu0163.Enabled = textAuthors.Enabled;
 
 			// Disabled combos are put back to their first entry so a hidden choice does not linger
 			// on screen. The search already ignores them.
@@ -249,7 +249,7 @@ namespace RenroNia
 			catch (GMException ex)
 			{
 				this.Cursor = Cursors.Default;
-				this.DisplayError(ex);
+				DisplayError(ex);
 			}
 		}
 
@@ -284,7 +284,7 @@ namespace RenroNia
 		}
 
 
-		private void btnDiacTitleă_Click(object sender, System.EventArgs e)
+		private void btnDiacTitleu0103_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -296,7 +296,7 @@ namespace RenroNia
 			}
 		}
 
-		private void btnDiacTitleâ_Click(object sender, System.EventArgs e)
+		private void btnDiacTitleu00E2_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -308,7 +308,7 @@ namespace RenroNia
 			}
 		}
 
-		private void btnDiacTitleî_Click(object sender, System.EventArgs e)
+		private void btnDiacTitleu00EE_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -320,7 +320,7 @@ namespace RenroNia
 			}		
 		}
 
-		private void btnDiacTitleş_Click(object sender, System.EventArgs e)
+		private void btnDiacTitleu015F_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -332,7 +332,7 @@ namespace RenroNia
 			}		
 		}
 
-		private void btnDiacTitleţ_Click(object sender, System.EventArgs e)
+		private void btnDiacTitleu0163_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -354,7 +354,7 @@ namespace RenroNia
 			textAuthors.SelectionStart = intCursor + 1;
 		}
 
-		private void btnDiacAuthorsă_Click(object sender, System.EventArgs e)
+		private void btnDiacAuthorsu0103_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -366,7 +366,7 @@ namespace RenroNia
 			}				
 		}
 
-		private void btnDiacAuthorsâ_Click(object sender, System.EventArgs e)
+		private void btnDiacAuthorsu00E2_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -378,7 +378,7 @@ namespace RenroNia
 			}				
 		}
 	
-		private void btnDiacAuthorsî_Click(object sender, System.EventArgs e)
+		private void btnDiacAuthorsu00EE_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -390,7 +390,7 @@ namespace RenroNia
 			}				
 		}
 
-		private void btnDiacAuthorsş_Click(object sender, System.EventArgs e)
+		private void btnDiacAuthorsu015F_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -402,7 +402,7 @@ namespace RenroNia
 			}				
 		}
 
-		private void btnDiacAuthorsţ_Click(object sender, System.EventArgs e)
+		private void btnDiacAuthorsu0163_Click(object sender, System.EventArgs e)
 		{
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
@@ -772,12 +772,12 @@ namespace RenroNia
 					string arrow = "";
 					if (results.sortField == gridResults.TableStyles[0].GridColumnStyles[hit.Column].MappingName)
 					{
-						if (results.sortDir == RenroNiaBL.GMBase.SortDirection.Ascending)
-							results.sortDir = RenroNiaBL.GMBase.SortDirection.Descending;
+						if (results.sortDir == GMViewerBL.GMBase.SortDirection.Asc)
+							results.sortDir = GMViewerBL.GMBase.SortDirection.Desc;
 						else
-							results.sortDir = RenroNiaBL.GMBase.SortDirection.Ascending;
+							results.sortDir = GMViewerBL.GMBase.SortDirection.Asc;
 
-						if (results.sortDir == RenroNiaBL.GMBase.SortDirection.Ascending)
+						if (results.sortDir == GMViewerBL.GMBase.SortDirection.Asc)
 							arrow += this.up;
 						else
 							arrow += this.down;
@@ -795,7 +795,7 @@ namespace RenroNia
 						arrow += this.up;
 						this.DeleteSortSign();
 						results.sortField = gridResults.TableStyles[0].GridColumnStyles[hit.Column].MappingName;
-						results.sortDir = RenroNiaBL.GMBase.SortDirection.Ascending;
+						results.sortDir = GMViewerBL.GMBase.SortDirection.Asc;
 						DataGridColumnStyle f = (DataGridColumnStyle)gridResults.TableStyles[0].GridColumnStyles[hit.Column];
 						f.HeaderText = f.HeaderText + "   " + arrow;
 					}
@@ -809,7 +809,7 @@ namespace RenroNia
 			catch (GMException ex)
 			{
 				this.Cursor = Cursors.Default;
-				this.DisplayError(ex);
+				DisplayError(ex);
 			}			
 		}
 	}

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Resources;
 using System.Windows.Forms;
-using RenroNiaBL;
+using GMViewerBL;
 
 namespace RenroNia
 {

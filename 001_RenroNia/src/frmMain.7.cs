@@ -4,7 +4,6 @@ namespace RenroNia {
       using System.Data;
       using System.Drawing;
       using System.Windows.Forms;
-      using SkinCrafterNET.SkinningIO;
       using Microsoft.Win32;
 
       public partial class frmMain : System.Windows.Forms.Form

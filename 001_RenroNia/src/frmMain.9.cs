@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
 
-using CalraVia.GMViewerBL;
+using GMViewerBL;
 
 
 using DMSoft;

@@ -129,7 +129,7 @@ namespace GMViewerBL {
 				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, e);
 			}
 		}
-		public enum ArticleImageStatus { OK, Missing, NotActivated, NotLoaded, InvalidCD, Unknown };
+		public enum ArticleImageStatus { OK, Missing, NotActivated, NotLoaded, InvalidCD, CorruptedData, Unknown };
 		public void LoadArticleImage(string folderName, string imageFileName, 
 			out Stream imageStream, out ArticleImageStatus status)
 		{
