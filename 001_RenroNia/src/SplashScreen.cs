@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace RenroNia
@@ -15,14 +16,11 @@ namespace RenroNia
 		private System.Windows.Forms.Label lblTitle;
 		private System.Windows.Forms.Label lblLoading;
 
-		// Guards the flags below, which the splash's thread and the main thread both touch.
-		private object closeLock = new object();
-		// True once the form has loaded on its own thread.
-		private bool loaded = false;
-		// Set when Close arrives before the form has loaded; OnLoad then closes it.
-		private bool closeRequested = false;
-		// Set once the form has closed; later Close calls do nothing.
-		private bool closed = false;
+		/// <summary>
+		/// Set once the splash has been shown. Mono's GDI+ can't be used from two threads at
+		/// once, so Main waits for it before it builds the main window.
+		/// </summary>
+		public static ManualResetEvent Displayed = new ManualResetEvent(false);
 
 		public SplashScreen()
 		{
@@ -79,66 +77,22 @@ namespace RenroNia
 			this.ResumeLayout(false);
 		}
 
-		protected override void OnLoad(EventArgs e)
+		protected override void OnShown(EventArgs e)
 		{
-			base.OnLoad(e);
-			bool closeNow;
-			lock (closeLock)
-			{
-				loaded = true;
-				closeNow = closeRequested;
-			}
-			if (closeNow)
-			{
-				// The close is posted so it runs once the dialog's message loop is going.
-				BeginInvoke(new MethodInvoker(CloseOnOwnThread));
-			}
-		}
-
-		protected override void OnClosed(EventArgs e)
-		{
-			lock (closeLock)
-			{
-				closed = true;
-			}
-			base.OnClosed(e);
+			base.OnShown(e);
+			Refresh();
+			Displayed.Set();
 		}
 
 		/// <summary>
-		/// Closes the splash; the main window calls this from its own thread. A close that comes
-		/// before the splash's thread has shown the form is remembered and carried out as soon as
-		/// the form loads: closing the form before then would dispose it, and the ShowDialog that
-		/// follows on the splash's thread would throw.
+		/// Closes the splash on its own thread; the main window calls this from its thread.
 		/// </summary>
 		public new void Close()
 		{
-			lock (closeLock)
-			{
-				if (closed)
-				{
-					return;
-				}
-				if (!loaded)
-				{
-					closeRequested = true;
-					return;
-				}
-			}
-
-			// Mono carries a close from another thread over to the form's own thread itself, so
-			// no Invoke is needed here.
-			if (!IsDisposed)
-			{
+			if (InvokeRequired)
+				Invoke(new MethodInvoker(Close));
+			else
 				base.Close();
-			}
-		}
-
-		private void CloseOnOwnThread()
-		{
-			if (!IsDisposed)
-			{
-				base.Close();
-			}
 		}
 	}
 }

@@ -64,6 +64,7 @@ namespace RenroNia
                 // screen form is displayed. 
                 splashThread = new Thread(new ThreadStart(StartSplashScreen));
                 splashThread.Start();
+                SplashScreen.Displayed.WaitOne();
 
                 Application.Run(new frmMain());
                 if (frmSplashScreen != null)

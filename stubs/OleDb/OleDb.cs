@@ -216,14 +216,14 @@ namespace System.Data.OleDb
 					if (columns[i] == null)
 						columns[i] = table.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
 				}
+				// Rows go in as OleDb's go, through LoadDataRow, which raises no ColumnChanged.
 				table.BeginLoadData();
 				while (reader.Read())
 				{
-					DataRow row = table.NewRow();
+					object[] values = new object[table.Columns.Count];
 					for (int i = 0; i < columns.Length; i++)
-						if (columns[i].Expression == "")
-							row[columns[i]] = reader.GetValue(i);
-					table.Rows.Add(row);
+						values[columns[i].Ordinal] = reader.GetValue(i);
+					table.LoadDataRow(values, true);
 					count++;
 				}
 				table.EndLoadData();
