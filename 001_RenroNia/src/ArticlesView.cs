@@ -1193,8 +1193,9 @@ namespace RenroNia
 			Bitmap bmp = new Bitmap(srcImage.Width, height, data.Stride, srcImage.PixelFormat, data.Scan0);
 			srcImage.UnlockBits(data);
 			// An indexed pixel format needs the source palette, or the strip is saved with the
-			// wrong colours.
-			bmp.Palette = srcImage.Palette;
+			// wrong colours. (Mono's GDI+ refuses a palette on any other format.)
+			if ((srcImage.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0)
+				bmp.Palette = srcImage.Palette;
 			// Because the bitmap is based on part of srcImage, the memory will be
 			// release when srcImage is disposed. That's why we make a copy of the bitmap.
 			System.IO.MemoryStream memStream = new System.IO.MemoryStream();
