@@ -16,7 +16,7 @@ namespace GMViewerBL.Tests
 			collections = new Collections();
 		}
 
-		static int ErrorOf(GMException e)
+		internal static int ErrorOf(GMException e)
 		{
 			// Add and Update wrap their own errors as error 1; the cause says which.
 			GMException inner = e.InnerException as GMException;
