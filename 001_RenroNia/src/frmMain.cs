@@ -631,7 +631,11 @@ namespace RenroNia
 			const int GWL_STYLE = -16;
 
 			// GWL_STYLE reads the window style. The bit is set and then cleared from the value
-			// read here, so the style ends as it was. This runs on every Layout event of the tree.
+			// read here, so the style ends as it was. This runs on every Layout event of the tree,
+			// once its window exists: asking for Handle earlier creates it before its parent's,
+			// and Mono then never paints the tree.
+			if (!this.treeCategory.IsHandleCreated)
+				return;
 			int lStyle = GetWindowLong(this.treeCategory.Handle, GWL_STYLE);
 			SetWindowLong(this.treeCategory.Handle, GWL_STYLE, lStyle | runOnceOnly);
 			SetWindowLong(this.treeCategory.Handle, GWL_STYLE, lStyle &~ runOnceOnly);
