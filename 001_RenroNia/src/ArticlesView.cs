@@ -1182,22 +1182,19 @@ namespace RenroNia
 		}
 
 		/// <summary>
-		/// Copies a horizontal strip of srcImage into a bitmap that owns its own pixel memory. The
-		/// bitmap built over Scan0 only borrows the source's buffer, so it is round-tripped through
-		/// a BMP stream. The MemoryStream must stay alive for as long as newBmp is used, because a
-		/// GDI+ bitmap built from a stream reads from that stream.
+		/// Copies a horizontal strip of srcImage into a bitmap that owns its own pixel memory,
+		/// round-tripped through a BMP stream. The MemoryStream must stay alive for as long as
+		/// newBmp is used, because a GDI+ bitmap built from a stream reads from that stream.
 		/// </summary>
 		Bitmap CopyBitmap(Bitmap srcImage, int y, int height)
 		{
-			System.Drawing.Imaging.BitmapData data = srcImage.LockBits(new Rectangle(0, y, srcImage.Width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, srcImage.PixelFormat);
-			Bitmap bmp = new Bitmap(srcImage.Width, height, data.Stride, srcImage.PixelFormat, data.Scan0);
-			srcImage.UnlockBits(data);
+			// Cloned rather than built over locked bits, which Mono's GDI+ frees on unlock and
+			// reads with the wrong stride for 24-bit images.
+			Bitmap bmp = srcImage.Clone(new Rectangle(0, y, srcImage.Width, height), srcImage.PixelFormat);
 			// An indexed pixel format needs the source palette, or the strip is saved with the
 			// wrong colours. (Mono's GDI+ refuses a palette on any other format.)
 			if ((srcImage.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0)
 				bmp.Palette = srcImage.Palette;
-			// Because the bitmap is based on part of srcImage, the memory will be
-			// release when srcImage is disposed. That's why we make a copy of the bitmap.
 			System.IO.MemoryStream memStream = new System.IO.MemoryStream();
 			bmp.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
 			bmp.Dispose();
