@@ -16,8 +16,22 @@ namespace RenroNia
 	/// </summary>
 	public class ArticlesView : System.Windows.Forms.Form
 	{
-		[DllImport("user32.dll", CharSet=CharSet.Auto)]
-		private static extern int SendMessage(IntPtr hWnd, int wMsg, IntPtr wParam, IntPtr lParam);
+		/// <summary>
+		/// Carries out a scroll message on the display panel, as Windows' SendMessage has the
+		/// panel do; the user32 function reaches no window under Mono.
+		/// </summary>
+		private static int SendMessage(IntPtr hWnd, int wMsg, IntPtr wParam, IntPtr lParam)
+		{
+			ScrollableControl panel = (ScrollableControl)Control.FromHandle(hWnd);
+			bool vertical = (wMsg == WM_VSCROLL);
+			ScrollProperties bar = vertical ? (ScrollProperties)panel.VerticalScroll : (ScrollProperties)panel.HorizontalScroll;
+			int code = wParam.ToInt32();
+			int[] steps = { -bar.SmallChange, bar.SmallChange, -bar.LargeChange, bar.LargeChange };
+			int pos = vertical ? -panel.AutoScrollPosition.Y : -panel.AutoScrollPosition.X;
+			pos = (code == SB_PAGETOP) ? 0 : (code == SB_PAGEBOTTOM) ? bar.Maximum : pos + steps[code];
+			panel.AutoScrollPosition = vertical ? new Point(-panel.AutoScrollPosition.X, pos) : new Point(pos, -panel.AutoScrollPosition.Y);
+			return 0;
+		}
 
 		private const int WM_SCROLL = 276;			// Horizontal scroll 
 		private const int WM_VSCROLL = 277;			// Vertical scroll 
