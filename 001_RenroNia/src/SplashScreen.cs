@@ -22,6 +22,9 @@ namespace RenroNia
 		/// </summary>
 		public static ManualResetEvent Displayed = new ManualResetEvent(false);
 
+		// The thread that shows the splash.
+		private Thread ownThread = Thread.CurrentThread;
+
 		public SplashScreen()
 		{
 			InitializeComponent();
@@ -85,12 +88,17 @@ namespace RenroNia
 		}
 
 		/// <summary>
-		/// Closes the splash on its own thread; the main window calls this from its thread.
+		/// Closes the splash on its own thread; the main window calls this from its thread and
+		/// waits for that thread to end, so that it is not aborted while Mono's X11 driver is
+		/// still taking the window down.
 		/// </summary>
 		public new void Close()
 		{
 			if (InvokeRequired)
+			{
 				Invoke(new MethodInvoker(Close));
+				ownThread.Join();
+			}
 			else
 				base.Close();
 		}
