@@ -216,8 +216,8 @@ namespace System.Data.OleDb
 					if (columns[i] == null)
 						columns[i] = table.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
 				}
-				// Rows go in as OleDb's go, through LoadDataRow, which raises no ColumnChanged.
-				table.BeginLoadData();
+				// Rows go in as OleDb's go, through LoadDataRow, which raises no ColumnChanged. (Not
+				// between BeginLoadData and EndLoadData: Mono's DataGrid then shows one row only.)
 				while (reader.Read())
 				{
 					object[] values = new object[table.Columns.Count];
@@ -226,7 +226,6 @@ namespace System.Data.OleDb
 					table.LoadDataRow(values, true);
 					count++;
 				}
-				table.EndLoadData();
 				reader.Close();
 			}
 			finally
