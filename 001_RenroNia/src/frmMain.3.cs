@@ -432,6 +432,8 @@ namespace RenroNia
 					dataRow.Select = chkSelectAll.Checked;
 				}
 			}
+			// Mono's grid redraws only its current row on a change in the data.
+			gridResults.Invalidate();
 
 			if (chkSelectAll.Checked)
 			{
