@@ -1610,6 +1610,9 @@ namespace RenroNia
 		void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			Graphics gr = e.Graphics;
+			// Mono's printing draws page units (hundredths of an inch) as points on the paper.
+			if (Type.GetType("Mono.Runtime") != null && !printDocument.PrintController.IsPreview)
+				gr.ScaleTransform(0.72f, 0.72f);
 			int height = e.MarginBounds.Height;
 			int y = 0;
 			bool lastImagePrinted = false;
