@@ -131,6 +131,10 @@ namespace RenroNia
 		public bool addToCollection = false;
 
 		PrintPreviewControl printPreviewControl;
+		// Mono's preview control previews only through a document whose controller shows no
+		// status dialog, and leaves its own controller on the document; Preview sets a plain one
+		// and EndPreview puts this one back, as Windows' control does itself.
+		PrintController printControllerBeforePreview;
 		ArticleImage[] images;
 		Label labelHiddenFocus;
 		private ArticlesData articlesData;
@@ -1768,6 +1772,8 @@ namespace RenroNia
 		void Preview()
 		{
 			ResetPrintParameters();
+			printControllerBeforePreview = printDocument.PrintController;
+			printDocument.PrintController = new StandardPrintController();
 			panelDisplay.Visible = false;
 			panelToolbarMain.Visible = false;
 			panelToolbarPreview.Visible = true;
@@ -1797,6 +1803,7 @@ namespace RenroNia
 		void EndPreview()
 		{
 			printPreviewControl.Document = null;
+			printDocument.PrintController = printControllerBeforePreview;
 			printPreviewControl.Visible = false; // Otherwise we receive an exception in the next statement
 			Controls.Remove(printPreviewControl);
 			printPreviewControl.Dispose();
