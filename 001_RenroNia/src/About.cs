@@ -8,7 +8,8 @@ using DMSoft;
 namespace RenroNia
 {
 	/// <summary>
-	/// Shows what the program is: the text of the key About.Text in the program's GMViewer.Messages resource.
+	/// Shows what the program is: the text of the key About.Text in the program's GMViewer.Messages
+	/// resource. Authors shows another key the same way.
 	/// </summary>
 	public class About : System.Windows.Forms.Form
 	{
@@ -17,11 +18,16 @@ namespace RenroNia
 
 		private SkinCrafter sc;
 
-		public About(SkinCrafter scObject)
+		public About(SkinCrafter scObject) : this(scObject, "About.Text", "Despre RenroNia")
+		{
+		}
+
+		protected About(SkinCrafter scObject, string textKey, string title)
 		{
 			sc = scObject;
 			InitializeComponent();
-			this.textContent.Text = ReadText();
+			this.Text = title;
+			this.textContent.Text = ReadText(textKey);
 			if (sc != null)
 			{
 				sc.IncludeWnd(this.Handle.ToInt32(), true);
@@ -68,29 +74,15 @@ namespace RenroNia
 			this.Name = "About";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Despre RenroNia";
 			this.ResumeLayout(false);
 		}
 
 		/// <summary>
-		/// Reads the text from the program's messages; an absent resource or key gives an empty
-		/// text.
+		/// Reads the text from the program's messages.
 		/// </summary>
-		private string ReadText()
+		private string ReadText(string textKey)
 		{
-			string text = null;
-			try
-			{
-				ResourceManager resourceManager = new ResourceManager("GMViewer.Messages", Assembly.GetExecutingAssembly());
-				text = resourceManager.GetString("About.Text");
-			}
-			catch (MissingManifestResourceException)
-			{
-			}
-			if (text == null)
-			{
-				return "";
-			}
+			string text = new ResourceManager("GMViewer.Messages", Assembly.GetExecutingAssembly()).GetString(textKey);
 			// A multiline TextBox breaks lines only at CR LF.
 			return text.Replace("\r\n", "\n").Replace("\n", "\r\n");
 		}

@@ -1,98 +1,16 @@
 using System;
-using System.Drawing;
-using System.Reflection;
-using System.Resources;
-using System.Windows.Forms;
 using DMSoft;
 
 namespace RenroNia
 {
 	/// <summary>
-	/// Shows the program's authors: the text of the key Authors.Text in the program's GMViewer.Messages resource.
+	/// Shows the program's authors: the text of the key Authors.Text in the program's
+	/// GMViewer.Messages resource.
 	/// </summary>
-	public class Authors : System.Windows.Forms.Form
+	public class Authors : About
 	{
-		private System.Windows.Forms.TextBox textContent;
-		private System.Windows.Forms.Button btnOK;
-
-		private SkinCrafter sc;
-
-		public Authors(SkinCrafter scObject)
+		public Authors(SkinCrafter scObject) : base(scObject, "Authors.Text", "Autori")
 		{
-			sc = scObject;
-			InitializeComponent();
-			this.textContent.Text = ReadText();
-			if (sc != null)
-			{
-				sc.IncludeWnd(this.Handle.ToInt32(), true);
-			}
-		}
-
-		private void InitializeComponent()
-		{
-			this.textContent = new System.Windows.Forms.TextBox();
-			this.btnOK = new System.Windows.Forms.Button();
-			this.SuspendLayout();
-			//
-			// textContent
-			//
-			this.textContent.BackColor = System.Drawing.SystemColors.Window;
-			this.textContent.Location = new System.Drawing.Point(12, 12);
-			this.textContent.Multiline = true;
-			this.textContent.Name = "textContent";
-			this.textContent.ReadOnly = true;
-			this.textContent.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.textContent.Size = new System.Drawing.Size(416, 240);
-			this.textContent.TabIndex = 1;
-			this.textContent.TabStop = false;
-			//
-			// btnOK
-			//
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.btnOK.Location = new System.Drawing.Point(180, 264);
-			this.btnOK.Name = "btnOK";
-			this.btnOK.Size = new System.Drawing.Size(80, 25);
-			this.btnOK.TabIndex = 0;
-			this.btnOK.Text = "OK";
-			//
-			// Authors
-			//
-			this.AcceptButton = this.btnOK;
-			this.CancelButton = this.btnOK;
-			this.ClientSize = new System.Drawing.Size(440, 301);
-			this.Controls.Add(this.textContent);
-			this.Controls.Add(this.btnOK);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "Authors";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Autori";
-			this.ResumeLayout(false);
-		}
-
-		/// <summary>
-		/// Reads the text from the program's messages; an absent resource or key gives an empty
-		/// text.
-		/// </summary>
-		private string ReadText()
-		{
-			string text = null;
-			try
-			{
-				ResourceManager resourceManager = new ResourceManager("GMViewer.Messages", Assembly.GetExecutingAssembly());
-				text = resourceManager.GetString("Authors.Text");
-			}
-			catch (MissingManifestResourceException)
-			{
-			}
-			if (text == null)
-			{
-				return "";
-			}
-			// A multiline TextBox breaks lines only at CR LF.
-			return text.Replace("\r\n", "\n").Replace("\n", "\r\n");
 		}
 	}
 }

@@ -96,49 +96,14 @@ namespace RenroNia
 		}
 
 		/// <summary>
-		/// Builds the whole category tree (same parent rule as frmMain.FillCategoryTree: ParentId
-		/// 0 is a root, Tag holds the CategoryId as an int) and ticks the article's categories,
+		/// Builds the category tree as SelectCategory does and ticks the article's categories,
 		/// opening the branches that lead to them.
 		/// </summary>
 		private void FillCategoryTree()
 		{
-			this.treeCategories.BeginUpdate();
+			Hashtable nodesById = SelectCategory.FillCategoryTree(this.treeCategories);
 			try
 			{
-				CategoryData categoryData = new CategoryData();
-				new Navigation().GetCategoryData(categoryData);
-
-				Hashtable nodesById = new Hashtable();
-				TreeNode[] nodes = new TreeNode[categoryData.Category.Rows.Count];
-				int i = 0;
-				foreach (CategoryData.CategoryRow catRow in categoryData.Category.Rows)
-				{
-					nodes[i] = new TreeNode(catRow.Name);
-					nodes[i].Tag = catRow.CategoryId;
-					nodesById[catRow.CategoryId] = nodes[i];
-					i++;
-				}
-
-				i = 0;
-				foreach (CategoryData.CategoryRow catRow in categoryData.Category.Rows)
-				{
-					TreeNode parentNode = null;
-					if (catRow.ParentId != 0)
-					{
-						parentNode = (TreeNode)nodesById[catRow.ParentId];
-					}
-					// A category whose parent is missing is shown at the root rather than lost.
-					if (parentNode == null)
-					{
-						this.treeCategories.Nodes.Add(nodes[i]);
-					}
-					else
-					{
-						parentNode.Nodes.Add(nodes[i]);
-					}
-					i++;
-				}
-
 				CategoryData articleCategories = new CategoryData();
 				new Articles().GetArticleCategories(this.autoId, articleCategories);
 				foreach (CategoryData.CategoryRow catRow in articleCategories.Category.Rows)
@@ -158,10 +123,6 @@ namespace RenroNia
 			catch (GMException ex)
 			{
 				frmMain.DisplayError(ex);
-			}
-			finally
-			{
-				this.treeCategories.EndUpdate();
 			}
 		}
 

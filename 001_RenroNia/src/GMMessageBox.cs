@@ -35,26 +35,6 @@ namespace RenroNia
 			}
 		}
 
-		protected override void OnLoad(EventArgs e)
-		{
-			// Shown with ShowDialog() and no owner, CenterParent leaves the form where Mono puts
-			// it (the top left corner): it is centred over the active window, or on the screen.
-			if (this.Owner == null)
-			{
-				Form parent = Form.ActiveForm;
-				if (parent != null && parent != this && parent.Visible)
-				{
-					this.Location = new Point(parent.Left + (parent.Width - this.Width) / 2,
-						parent.Top + (parent.Height - this.Height) / 2);
-				}
-				else
-				{
-					CenterToScreen();
-				}
-			}
-			base.OnLoad(e);
-		}
-
 		private void InitializeComponent(string message, string caption, MessageBoxButtons buttons)
 		{
 			this.lblMessage = new System.Windows.Forms.Label();
@@ -135,7 +115,7 @@ namespace RenroNia
 			this.MinimizeBox = false;
 			this.Name = "GMMessageBox";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = caption;
 			this.ResumeLayout(false);
 		}

@@ -108,29 +108,9 @@ namespace RenroNia
 			this.MinimizeBox = false;
 			this.Name = "ImportPackage";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Import pachet";
 			this.ResumeLayout(false);
-		}
-
-		protected override void OnLoad(EventArgs e)
-		{
-			// Shown with ShowDialog() and no owner, CenterParent leaves the form where Mono puts
-			// it (the top left corner): it is centred over the active window, or on the screen.
-			if (this.Owner == null)
-			{
-				Form parent = Form.ActiveForm;
-				if (parent != null && parent != this && parent.Visible)
-				{
-					this.Location = new Point(parent.Left + (parent.Width - this.Width) / 2,
-						parent.Top + (parent.Height - this.Height) / 2);
-				}
-				else
-				{
-					CenterToScreen();
-				}
-			}
-			base.OnLoad(e);
 		}
 
 		private void textPackage_TextChanged(object sender, System.EventArgs e)

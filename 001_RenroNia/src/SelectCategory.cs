@@ -34,7 +34,7 @@ namespace RenroNia
 		{
 			sc = scObject;
 			InitializeComponent();
-			FillCategoryTree();
+			FillCategoryTree(this.treeCategories);
 			if (sc != null)
 			{
 				sc.IncludeWnd(this.Handle.ToInt32(), true);
@@ -99,38 +99,20 @@ namespace RenroNia
 			this.MinimizeBox = false;
 			this.Name = "SelectCategory";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Categorie";
 			this.ResumeLayout(false);
 		}
 
-		protected override void OnLoad(EventArgs e)
-		{
-			// Shown with ShowDialog() and no owner, CenterParent leaves the form where Mono puts
-			// it (the top left corner): it is centred over the active window, or on the screen.
-			if (this.Owner == null)
-			{
-				Form parent = Form.ActiveForm;
-				if (parent != null && parent != this && parent.Visible)
-				{
-					this.Location = new Point(parent.Left + (parent.Width - this.Width) / 2,
-						parent.Top + (parent.Height - this.Height) / 2);
-				}
-				else
-				{
-					CenterToScreen();
-				}
-			}
-			base.OnLoad(e);
-		}
-
 		/// <summary>
-		/// Builds the tree like frmMain.FillCategoryTree: ParentId 0 is a root, any other
-		/// category goes under the node of its parent; Tag holds the CategoryId as an int.
+		/// Builds the category tree like frmMain.FillCategoryTree: ParentId 0 is a root, any other
+		/// category goes under the node of its parent; Tag holds the CategoryId as an int. Gives
+		/// the nodes by CategoryId.
 		/// </summary>
-		private void FillCategoryTree()
+		internal static Hashtable FillCategoryTree(TreeView tree)
 		{
-			this.treeCategories.BeginUpdate();
+			Hashtable nodesById = new Hashtable();
+			tree.BeginUpdate();
 			try
 			{
 				CategoryData categoryData = new CategoryData();
@@ -138,7 +120,6 @@ namespace RenroNia
 
 				// Nodes are made first and hung under their parents afterwards, so a child that
 				// comes before its parent in the table still finds it.
-				Hashtable nodesById = new Hashtable();
 				TreeNode[] nodes = new TreeNode[categoryData.Category.Rows.Count];
 				int i = 0;
 				foreach (CategoryData.CategoryRow catRow in categoryData.Category.Rows)
@@ -160,7 +141,7 @@ namespace RenroNia
 					// A category whose parent is missing is shown at the root rather than lost.
 					if (parentNode == null)
 					{
-						this.treeCategories.Nodes.Add(nodes[i]);
+						tree.Nodes.Add(nodes[i]);
 					}
 					else
 					{
@@ -175,8 +156,9 @@ namespace RenroNia
 			}
 			finally
 			{
-				this.treeCategories.EndUpdate();
+				tree.EndUpdate();
 			}
+			return nodesById;
 		}
 
 		private void treeCategories_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
