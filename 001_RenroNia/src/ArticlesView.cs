@@ -2113,7 +2113,19 @@ namespace RenroNia
 		{
 			ArticlesData.ArticlesRow articleRow = articlesData.Articles[0];
 			ChangeArticleCategories frm = new ChangeArticleCategories(articleRow.AutoId, articleRow.Version, sc);
-			frm.ShowDialog(this);
+			if (DialogResult.OK == frm.ShowDialog(this))
+			{
+				try
+				{
+					// Reloaded so that the details show the article's new categories.
+					articlesBL.LoadArticles(articles, articlesData);
+					panelDisplay.Invalidate();
+				}
+				catch (GMException gme)
+				{
+					frmMain.DisplayError(gme);
+				}
+			}
 		}
 
 		void btnMainEnunt_Click(object sender, System.EventArgs e)
