@@ -1,7 +1,6 @@
 #!/bin/bash
 # build.sh - builds the stand-ins (libgazeta.so, libwinapi.so, cabarc.exe,
-# Manager_Licente.exe) into the folder given as $1 and copies GMViewerBL.dll.config there.
-# The user32 dllmap for RenroNia.exe.config is in native/dllmap-user32.xml.
+# Manager_Licente.exe) into the folder given as $1 (GMViewerBL.csproj copies GMViewerBL.dll.config).
 set -e
 if [ -z "$1" ]; then echo "usage: $0 <output folder>" >&2; exit 2; fi
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -12,4 +11,3 @@ gcc -shared -fPIC -O2 -Wall -o "$out/libgazeta.so" "$here/native/gazeta.c"
 gcc -shared -fPIC -O2 -Wall -o "$out/libwinapi.so" "$here/native/winapi.c"
 mcs -nologo -target:exe -out:"$out/cabarc.exe" "$here/cabarc/cabarc.cs"
 mcs -nologo -target:exe -out:"$out/Manager_Licente.exe" "$here/Manager_Licente/Manager_Licente.cs"
-cp "$here/native/GMViewerBL.dll.config" "$out/"
