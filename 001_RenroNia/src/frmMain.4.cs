@@ -474,9 +474,9 @@ namespace RenroNia
       // 
       this.dataGridBool_Select.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridBool_Select.Alignment")));
       this.dataGridBool_Select.AllowNull = false;
-      // Ticks are set by gridResults_Click alone: Mono's bool column otherwise writes its own
-      // state back over them when the cell is left.
-      this.dataGridBool_Select.ReadOnly = true;
+      // Under Mono ticks are set by gridResults_Click alone: Mono's bool column otherwise writes
+      // its own state back over them when the cell is left.
+      this.dataGridBool_Select.ReadOnly = Type.GetType("Mono.Runtime") != null;
       this.dataGridBool_Select.FalseValue = false;
       this.dataGridBool_Select.HeaderText = resources.GetString("dataGridBool_Select.HeaderText");
       this.dataGridBool_Select.MappingName = resources.GetString("dataGridBool_Select.MappingName");

@@ -177,6 +177,17 @@ namespace RenroNia
                 return res;
             }
 
+            /// <summary>
+            /// Mono edits a read-only column too, and paints the edited row from the value read
+            /// when the edit began, so ticks set while it is the current row would not show.
+            /// </summary>
+            protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+            {
+                if (!ReadOnly)
+                {
+                    base.Edit(source, rowNum, bounds, readOnly, displayText, cellIsVisible);
+                }
+            }
 
         }
 
