@@ -108,6 +108,9 @@ namespace RenroNia
 
         private void frmMain_Load(object sender, EventArgs e)
         {
+            // The button starts visible in the resources, because Mono never shows a control
+            // whose window was made while it was hidden; the chronology tab hides it here.
+            btnDeleteFromCollection.Visible = false;
             //If the main splash screen is still running so as to close it. 
 
 
