@@ -107,6 +107,7 @@ namespace System.Data.OleDb
 			string[] limits = new string[sql.Length + 1];
 			int depth = 0;
 			char quote = '\0';
+			Match m;
 			for (int i = 0; i < sql.Length; i++)
 			{
 				char c = sql[i];
@@ -125,19 +126,17 @@ namespace System.Data.OleDb
 						sb.Append(" LIMIT " + limits[depth] + " OFFSET 0");
 					depth--;
 				}
-				else if ((i == 0 || !Char.IsLetterOrDigit(sql[i - 1])) && top.IsMatch(sql.Substring(i)))
+				else if ((i == 0 || !Char.IsLetterOrDigit(sql[i - 1])) && (m = top.Match(sql.Substring(i))).Success)
 				{
-					Match m = top.Match(sql.Substring(i));
 					limits[depth] = m.Groups[1].Value;
 					sb.Append("SELECT ");
 					i += m.Length - 1;
 					continue;
 				}
-				else if ((i == 0 || !Char.IsLetterOrDigit(sql[i - 1])) && boolean.IsMatch(sql.Substring(i)))
+				else if ((i == 0 || !Char.IsLetterOrDigit(sql[i - 1])) && (m = boolean.Match(sql.Substring(i))).Success)
 				{
-					bool value = sql.Substring(i, 4).ToLower() == "true";
-					sb.Append(value ? "-1" : "0");
-					i += value ? 3 : 4;
+					sb.Append(m.Value.ToLower() == "true" ? "-1" : "0");
+					i += m.Length - 1;
 					continue;
 				}
 				sb.Append(c);
