@@ -65,6 +65,15 @@ namespace GMViewerBL.Tests
 		}
 
 		[Test]
+		public void AnotherFillOfThePageListsEachCategoryOnce()
+		{
+			results.SetCategoryResults(2);
+			Shown();
+			Shown();
+			Assert.AreEqual("Ecuaţii", data.Results[0].Categories);
+		}
+
+		[Test]
 		public void CategoryListsItsOwnArticles()
 		{
 			results.SetCategoryResults(2);
