@@ -35,18 +35,22 @@ namespace RenroNia
 					// stays until another cell is reached.
 					if( hitCol != 0 )
 					{
-						// Turning the tooltip off and on again makes it show the new text at once
-						// instead of keeping the old balloon.
+						// Turning the tooltip off and on again drops the old balloon; the new text is
+						// set once it is on, so that Mono's ToolTip starts its timer again.
 						if( gridToolTip != null && gridToolTip.Active )
 							gridToolTip.Active = false;
 
-						gridToolTip.SetToolTip(gridResults,gridResults[hitRow,hitCol].ToString());
 						gridToolTip.Active = true;
+						gridToolTip.SetToolTip(gridResults,gridResults[hitRow,hitCol].ToString());
 					}
 				}
 			}
 			else
+			{
 				gridToolTip.Active = false;
+				// Mono's ToolTip keeps a tooltip that was waiting to show: no text stops it.
+				gridToolTip.SetToolTip(gridResults, null);
+			}
 		}
 
 		private void gridResults_MouseUp(object sender, MouseEventArgs e)
