@@ -1456,7 +1456,9 @@ namespace RenroNia
 							if (imageStartY + images[index].images[i].Height <= endCutOffset 
 								|| endCutOffset == -1)
 							{
-								gr.DrawImage(images[index].images[i], x, beginY, width, height);
+								// Rectangle to rectangle, as the cut strips below: libgdiplus scales the
+								// (x, y, width, height) form by the page unit a second time on paper.
+								gr.DrawImage(images[index].images[i], new Rectangle(x, beginY, width, height), 0, 0, images[index].images[i].Width, images[index].images[i].Height, GraphicsUnit.Pixel);
 							}
 							else
 							{
@@ -2193,30 +2195,46 @@ namespace RenroNia
 
 		#region Preview toolbar event handlers
 
+		/// <summary>
+		/// The zoom the preview shows. Mono's control keeps Zoom at 0 while AutoZoom is on; it then
+		/// fits the page (one column, one row, 8 pixels of padding) to its width, or to half its
+		/// height when the page would be taller than that.
+		/// </summary>
+		double PreviewZoom()
+		{
+			if (printPreviewControl.Zoom > 0)
+			{
+				return printPreviewControl.Zoom;
+			}
+			PaperSize paper = printDocument.DefaultPageSettings.PaperSize;
+			Size client = printPreviewControl.ClientSize;
+			return Math.Min((client.Width - 16) / (double)paper.Width, (client.Height - 24) / 2 / (double)paper.Height);
+		}
+
 		void btnPreviewZoomIn_Click(object sender, System.EventArgs e)
 		{
-			if (maxPreviewZoom <= printPreviewControl.Zoom + previewStep)
+			if (maxPreviewZoom <= PreviewZoom() + previewStep)
 			{
 				printPreviewControl.Zoom = maxPreviewZoom;
 				btnPreviewZoomIn.Enabled = false;
 			} 
 			else
 			{
-				printPreviewControl.Zoom += previewStep;
+				printPreviewControl.Zoom = PreviewZoom() + previewStep;
 			}
 			btnPreviewZoomOut.Enabled = true;
 		}
 
 		void btnPreviewZoomOut_Click(object sender, System.EventArgs e)
 		{
-			if (minPreviewZoom >= printPreviewControl.Zoom - previewStep)
+			if (minPreviewZoom >= PreviewZoom() - previewStep)
 			{
 				printPreviewControl.Zoom = minPreviewZoom;
 				btnPreviewZoomOut.Enabled = false;
 			} 
 			else
 			{
-				printPreviewControl.Zoom -= previewStep;
+				printPreviewControl.Zoom = PreviewZoom() - previewStep;
 			}
 			btnPreviewZoomIn.Enabled = true;
 		}
@@ -2253,9 +2271,17 @@ namespace RenroNia
 				printDialog.Document = printDocument;
 				if (printDialog.ShowDialog(this) == DialogResult.OK)
 				{
+					// Prints through the document's own controller: Mono's preview leaves its
+					// own on the document, and gets it back for its next rendering.
+					PrintController previewController = printDocument.PrintController;
+					printDocument.PrintController = printControllerBeforePreview;
+					// The preview's pages left the printed zoom; ResetPrintParameters must save
+					// the screen's again, for EndPreview to put back.
+					zoom = beforePrintZoom;
 					ResetPrintParameters();
 					printDocument.Print();
 					FinishPrint();
+					printDocument.PrintController = previewController;
 				}
 			} 
 			else
