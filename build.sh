@@ -12,7 +12,7 @@ mkdir -p out/Data out/Samples
 if [ "$1" = "test" ]; then
 	xbuild /nologo /v:minimal /p:Configuration=Release tests/GMViewerBL.Tests/GMViewerBL.Tests.csproj
 	bash stubs/build.sh tests/bin
-	# The import and main-window tests build WinForms controls, which need a display.
+	# The import, main-window and print tests build WinForms controls, which need a display.
 	run=""; [ -n "$DISPLAY" ] || run="xvfb-run -a"
 	$run nunit-console -nologo -noshadow -labels tests/bin/GMViewerBL.Tests.dll
 fi
