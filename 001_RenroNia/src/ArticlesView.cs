@@ -2213,28 +2213,30 @@ namespace RenroNia
 
 		void btnPreviewZoomIn_Click(object sender, System.EventArgs e)
 		{
-			if (maxPreviewZoom <= PreviewZoom() + previewStep)
+			double shown = PreviewZoom();
+			if (maxPreviewZoom <= shown + previewStep)
 			{
 				printPreviewControl.Zoom = maxPreviewZoom;
 				btnPreviewZoomIn.Enabled = false;
 			} 
 			else
 			{
-				printPreviewControl.Zoom = PreviewZoom() + previewStep;
+				printPreviewControl.Zoom = shown + previewStep;
 			}
 			btnPreviewZoomOut.Enabled = true;
 		}
 
 		void btnPreviewZoomOut_Click(object sender, System.EventArgs e)
 		{
-			if (minPreviewZoom >= PreviewZoom() - previewStep)
+			double shown = PreviewZoom();
+			if (minPreviewZoom >= shown - previewStep)
 			{
 				printPreviewControl.Zoom = minPreviewZoom;
 				btnPreviewZoomOut.Enabled = false;
 			} 
 			else
 			{
-				printPreviewControl.Zoom = PreviewZoom() - previewStep;
+				printPreviewControl.Zoom = shown - previewStep;
 			}
 			btnPreviewZoomIn.Enabled = true;
 		}

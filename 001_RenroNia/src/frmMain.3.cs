@@ -45,7 +45,7 @@ namespace RenroNia
 					}
 				}
 			}
-			else
+			else if( gridToolTip.Active )
 			{
 				gridToolTip.Active = false;
 				// Mono's ToolTip keeps a tooltip that was waiting to show: no text stops it.
