@@ -73,6 +73,7 @@ namespace GMViewerBL
 		public int Add(string collectionName, string userName)
 		{
 			int newCollectionId=-1;
+			OleDbConnection cn = null;
 			try
 			{
 				// Name and user are compared after trimming, so " A " and "A" count as the same
@@ -83,7 +84,7 @@ namespace GMViewerBL
 					throw new GMException(205, null);
 
 				// alocate memory and set properties
-				OleDbConnection cn = new OleDbConnection(DSN);
+				cn = new OleDbConnection(DSN);
 				OleDbCommand cmd = new OleDbCommand();
 				OleDbCommand cmd2 = new OleDbCommand();
 
@@ -130,6 +131,8 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
+				if (cn != null)
+					cn.Close();
 				// Every failure, including the 204 and 205 errors thrown above, reaches the caller
 				// wrapped as error 1 with the original as the inner exception.
 				throw new GMException(1, Ex);
@@ -145,6 +148,7 @@ namespace GMViewerBL
 		/// <param name="userName">[string] new user/</param>
 		public void Update(int collectionId, string collectionName, string userName)
 		{
+			OleDbConnection cn = null;
 			try
 			{
 				collectionName = collectionName.Trim();
@@ -155,7 +159,7 @@ namespace GMViewerBL
 				// alocate memory and set properties
 				OleDbCommand cmd = new OleDbCommand();
 				OleDbCommand cmd2 = new OleDbCommand();
-				OleDbConnection cn = new OleDbConnection(DSN);
+				cn = new OleDbConnection(DSN);
 
 				// Update CommandText				
 				cmd.CommandText="UPDATE Collections " + 
@@ -205,6 +209,8 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
+				if (cn != null)
+					cn.Close();
 				throw new GMException(1, Ex);
 			}
 		}
@@ -215,10 +221,11 @@ namespace GMViewerBL
 		/// <param name="collectionId"></param>
 		public void Delete(int collectionId)
 		{
+			OleDbConnection cn = null;
 			try
 			{
 
-				OleDbConnection cn = new OleDbConnection(DSN);
+				cn = new OleDbConnection(DSN);
 				OleDbCommand cmd = new OleDbCommand();
 				OleDbCommand cmd2 = new OleDbCommand();
 
@@ -249,6 +256,8 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
+				if (cn != null)
+					cn.Close();
 				throw new GMException(1, Ex);
 			}
 		}
@@ -314,13 +323,14 @@ namespace GMViewerBL
 		/// <param name="articles"></param>
 		public void DeleteFromCollection(int collectionId, string[] articles)
 		{
+			OleDbConnection cn = null;
 			try
 			{
 				// An empty list would give "IN ()", which is not valid SQL, so nothing is run for
 				// it.
 				if (articles.Length > 0)
 				{
-					OleDbConnection cn = new OleDbConnection(DSN);
+					cn = new OleDbConnection(DSN);
 					OleDbCommand cmd = new OleDbCommand();
 
 					// Initiate parameters
@@ -350,6 +360,8 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
+				if (cn != null)
+					cn.Close();
 				throw new GMException(1, Ex);
 			}
 		}

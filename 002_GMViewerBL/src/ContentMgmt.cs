@@ -160,7 +160,7 @@ namespace GMViewerBL {
             // import.
             DBExecuteNonQuery ("update Articles set HasSolution=false "
                     +" where ArticleSubTypeId in (1,2,3,4) "
-                    +" and AutoId not in (select ArticleReference from Articles where ArticleSubTypeId = 13)", mConnection);
+                    +" and AutoId not in (select ArticleReference from Articles where ArticleSubTypeId = 13 and ArticleReference is not null)", mConnection);
 
             DBExecuteNonQuery ("update Articles set HasSolution=true "
                     +" where ArticleSubTypeId in (1,2,3,4) "
@@ -451,10 +451,12 @@ namespace GMViewerBL {
                 // blocks and the wait never returns.
                 string err = proc.StandardOutput.ReadToEnd();
                 proc.WaitForExit();
+                int exitCode = proc.ExitCode;
+                proc.Dispose();
 
                 // Either a non-zero exit code or " failed" in the output counts as a failed
                 // extraction, reported as error 301.
-                if ((proc.ExitCode != 0) || (err.IndexOf(" failed") >= 0)) {
+                if ((exitCode != 0) || (err.IndexOf(" failed") >= 0)) {
                     throw new GMException (301, null);
                 }
 

@@ -501,11 +501,12 @@ namespace GMViewerBL
 			set
 			{
 				m_selectCount = value;
+				OleDbConnection conn = null;
 				try
 				{
 					if (m_selectCount != "")
 					{
-						OleDbConnection conn = new OleDbConnection(DSN);
+						conn = new OleDbConnection(DSN);
 						conn.Open();
 						OleDbCommand cmd = new OleDbCommand(m_selectCount, conn);
 						OleDbDataReader dr = cmd.ExecuteReader();
@@ -524,6 +525,8 @@ namespace GMViewerBL
 				}
 				catch (Exception ex)
 				{
+					if (conn != null)
+						conn.Close();
 					throw new GMException(1, ex);
 				}
 				m_totalPages = (int) Math.Ceiling((double)m_totalRecords/(double)m_itemsPerPage);
