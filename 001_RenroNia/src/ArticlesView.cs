@@ -1015,6 +1015,7 @@ namespace RenroNia
 				{
 					int i = 0;
 					string preDiskName = "";
+					bool widthFound = false;
 					// For a single requested article, the rows are expected in this order: the
 					// problem, then the solution if HasSolution is set, then the statement in
 					// another language. hasEnunt is inferred from the row count.
@@ -1113,9 +1114,10 @@ namespace RenroNia
 								} 
 								else
 								{
-									if (maxImageWidth < images[i].images[0].Width)
+									if (!widthFound || maxImageWidth < images[i].images[0].Width)
 									{
 										maxImageWidth = images[i].images[0].Width;
+										widthFound = true;
 									}
 								}
 							}
@@ -1315,6 +1317,7 @@ namespace RenroNia
 				}
 				maxHeight += size.Height + verticalPadding;
 			}
+			gr.Dispose();
 			int xOffset = -panelDisplay.AutoScrollPosition.X;
 			int yOffset = -panelDisplay.AutoScrollPosition.Y;
 			double ratio = 1;
@@ -1373,6 +1376,7 @@ namespace RenroNia
 			string metadata = line1 + "\n" + line2 + "\n" + line3 + "\n" + line4;
 			SizeF size = new SizeF((float)width, (float)maxMetadataHeight);
 			SizeF stringSize = gr.MeasureString(metadata, font, size);
+			font.Dispose();
 			measuredWidth = (int)stringSize.Width;
 			measuredHeight += (int)stringSize.Height + lineSpacing;
 			return new Size(measuredWidth, measuredHeight);
@@ -1418,6 +1422,8 @@ namespace RenroNia
 			string metadata = line1 + "\n" + line2 + "\n" + line3 + "\n" + line4;
 			gr.DrawString(metadata, font, brush, rect);
 			SizeF size = gr.MeasureString(metadata, font, rect.Size);
+			font.Dispose();
+			brush.Dispose();
 			y += (int)size.Height + lineSpacing;
 		}
 
@@ -1543,6 +1549,9 @@ namespace RenroNia
 				gr.DrawRectangle(pen, x + (displayWidth-width)/2, beginY, width, height);
 				SizeF size = gr.MeasureString(text, font);
 				gr.DrawString(text, font, brush, x + (width - size.Width)/2, beginY+10);
+				pen.Dispose();
+				font.Dispose();
+				brush.Dispose();
 				height += 10;
 			}
 			y += height;
@@ -1562,7 +1571,7 @@ namespace RenroNia
 
 		void panelDisplay_MouseLeave(object sender, System.EventArgs e)
 		{
-			if (Focused)
+			if (panelDisplay.Focused)
 			{
 				btnMainDetails.Focus();
 			}
@@ -1652,6 +1661,7 @@ namespace RenroNia
 				}
 				PrintHeader(gr, e.PageBounds);
 				ArticlesData.ArticlesRow articleRow = articlesData.Articles[articleIndex];
+				bool emptyPage = (y == 0);
 				// First print metadata.
 				if (viewMetadata && startY == 0)
 				{
@@ -1694,13 +1704,14 @@ namespace RenroNia
 					endY = -1;
 				}
 
-				// On an empty page, -2 would leave the page blank and the same slice would be
-				// tried again on every page. Instead the image is cut at exactly one page height.
-				// Example: margin height 1000 and zoom 0.5 give a slice of 2000 image rows.
-				if ((y == 0) && (endY == -2))
+				// On a page that began empty, -2 would leave the image off the page and the same
+				// slice would be tried again on every page. Instead the image is cut at exactly
+				// the height left under the article's details, if they are shown. Example: margin
+				// height 1000, no details and zoom 0.5 give a slice of 2000 image rows.
+				if (emptyPage && (endY == -2))
 				{
 					// Check for the large screen
-					endY = startY + (int)((double)e.MarginBounds.Height / zoom);
+					endY = startY + (int)((double)(e.MarginBounds.Height - y) / zoom);
 				}
 
 				// The previous branch has already replaced -2 whenever y is 0, so this condition
@@ -1728,6 +1739,7 @@ namespace RenroNia
 				// the same page.
 				printImageIndex++;
 				startY = 0;
+				printImageOffset = 0;
 			}
 			// The offset advances only when part of an image was printed. When endY is -2, the
 			// same article starts again from the same offset on the next page.

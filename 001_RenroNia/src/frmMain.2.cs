@@ -689,9 +689,9 @@ namespace RenroNia
 			// line and clicks below the data.
 			if ( (hit.Type == DataGrid.HitTestType.Cell) && 
 				 (hit.Column == 0) && 
-				 (gridResults[hit.Row, 0] != null) && 
 				 (hit.Row >= 0) &&
-				 (hit.Row < resultsData.Results.Count) )
+				 (hit.Row < resultsData.Results.Count) &&
+				 (gridResults[hit.Row, 0] != null) )
 			{
 				gridResults[hit.Row, 0] = !(bool)gridResults[hit.Row, 0];
 			}

@@ -50,6 +50,8 @@ namespace RenroNia
 				gridToolTip.Active = false;
 				// Mono's ToolTip keeps a tooltip that was waiting to show: no text stops it.
 				gridToolTip.SetToolTip(gridResults, null);
+				// Back on the same cell, the tooltip is set again.
+				hitRow = -1; hitCol = -1;
 			}
 		}
 
@@ -602,7 +604,9 @@ namespace RenroNia
 						DisplayError(ex);
 					}
 				}
+				newCollection.Dispose();
 			}
+			folderBrowser.Dispose();
 		}
 
 		//-------------------------- Collection content -------------

@@ -103,7 +103,8 @@ namespace RenroNia
         {
             Graphics g = e.Graphics;
             // Paints a 3 by 15 orange mark at the bottom of the splitter.
-            g.FillRectangle(new SolidBrush(Color.FromArgb(253, 103, 0)), 0, splitter.Height - 15, 3, 15);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(253, 103, 0)))
+                g.FillRectangle(brush, 0, splitter.Height - 15, 3, 15);
         }
 
         private void frmMain_Load(object sender, EventArgs e)
