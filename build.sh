@@ -3,12 +3,12 @@
 # from); with "test", also builds and runs the tests.
 set -e
 cd "$(dirname "$0")"
-xbuild /nologo /v:minimal /p:Configuration=Release 001_RenroNia/RenroNia.csproj
+xbuild /nologo /v:minimal /p:Configuration=Release RenroNia/RenroNia.csproj
 bash stubs/build.sh out
 mkdir -p out/Data out/Samples
 # The catalogue is made from its schema only where there is none yet: it holds the user's
 # collections and imported content.
-[ -f out/GM.mdb ] || sqlite3 out/GM.mdb < 002_GMViewerBL/db/GM.sql
+[ -f out/GM.mdb ] || sqlite3 out/GM.mdb < GMViewerBL/db/GM.sql
 if [ "$1" = "test" ]; then
 	xbuild /nologo /v:minimal /p:Configuration=Release tests/GMViewerBL.Tests/GMViewerBL.Tests.csproj
 	bash stubs/build.sh tests/bin
