@@ -1,533 +1,690 @@
-namespace RenroNia {
-    using System;
-    using System.ComponentModel;
-    using System.Drawing;
-    using System.Windows.Forms;
-    
-    
+namespace RenroNia
+{
+  using System;
+  using System.Drawing;
+  using System.ComponentModel;
+  using System.Windows.Forms;
+  using System.Data;
+  using System.Data.SqlTypes;
+  using System.Text;
+  using System.Resources;
+  using System.Drawing.Imaging;
+  using GMViewerBL;
+
+
+  public partial class frmMain : System.Windows.Forms.Form
+  {
+    #region Fields
+
+    #endregion
+
+    #region Windows Form Designer generated code
+
+
     /// <summary>
-    /// Summary description for frmMain.
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
     /// </summary>
-    public partial class frmMain : System.Windows.Forms.Form {
-        
-        private void InitializeComponentPart4() {
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmMain));
-            this.btnDiacTitleu00EE.AccessibleDescription = ((string)(resources.GetObject("btnDiacTitleu00EE.AccessibleDescription")));
-            this.btnDiacTitleu00EE.AccessibleName = ((string)(resources.GetObject("btnDiacTitleu00EE.AccessibleName")));
-            this.btnDiacTitleu00EE.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnDiacTitleu00EE.Anchor")));
-            this.btnDiacTitleu00EE.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDiacTitleu00EE.BackgroundImage")));
-            this.btnDiacTitleu00EE.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnDiacTitleu00EE.Dock")));
-            this.btnDiacTitleu00EE.Enabled = ((bool)(resources.GetObject("btnDiacTitleu00EE.Enabled")));
-            this.btnDiacTitleu00EE.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnDiacTitleu00EE.FlatStyle")));
-            this.btnDiacTitleu00EE.Font = ((System.Drawing.Font)(resources.GetObject("btnDiacTitleu00EE.Font")));
-            this.btnDiacTitleu00EE.Image = ((System.Drawing.Image)(resources.GetObject("btnDiacTitleu00EE.Image")));
-            this.btnDiacTitleu00EE.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnDiacTitleu00EE.ImageAlign")));
-            this.btnDiacTitleu00EE.ImageIndex = ((int)(resources.GetObject("btnDiacTitleu00EE.ImageIndex")));
-            this.btnDiacTitleu00EE.ImageList = this.imgListButtonu00EE;
-            this.btnDiacTitleu00EE.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnDiacTitleu00EE.ImeMode")));
-            this.btnDiacTitleu00EE.Location = ((System.Drawing.Point)(resources.GetObject("btnDiacTitleu00EE.Location")));
-            this.btnDiacTitleu00EE.Name = "btnDiacTitleu00EE";
-            this.btnDiacTitleu00EE.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnDiacTitleu00EE.RightToLeft")));
-            this.btnDiacTitleu00EE.Size = ((System.Drawing.Size)(resources.GetObject("btnDiacTitleu00EE.Size")));
-            this.btnDiacTitleu00EE.TabIndex = ((int)(resources.GetObject("btnDiacTitleu00EE.TabIndex")));
-            this.btnDiacTitleu00EE.Text = resources.GetString("btnDiacTitleu00EE.Text");
-            this.btnDiacTitleu00EE.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnDiacTitleu00EE.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.btnDiacTitleu00EE, resources.GetString("btnDiacTitleu00EE.ToolTip"));
-            this.btnDiacTitleu00EE.Visible = ((bool)(resources.GetObject("btnDiacTitleu00EE.Visible")));
-            this.btnDiacTitleu00EE.Click += new System.EventHandler(this.btnDiacTitleu00EE_Click);
-            this.btnDiacTitleu0103.AccessibleDescription = ((string)(resources.GetObject("btnDiacTitleu0103.AccessibleDescription")));
-            this.btnDiacTitleu0103.AccessibleName = ((string)(resources.GetObject("btnDiacTitleu0103.AccessibleName")));
-            this.btnDiacTitleu0103.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnDiacTitleu0103.Anchor")));
-            this.btnDiacTitleu0103.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDiacTitleu0103.BackgroundImage")));
-            this.btnDiacTitleu0103.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnDiacTitleu0103.Dock")));
-            this.btnDiacTitleu0103.Enabled = ((bool)(resources.GetObject("btnDiacTitleu0103.Enabled")));
-            this.btnDiacTitleu0103.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnDiacTitleu0103.FlatStyle")));
-            this.btnDiacTitleu0103.Font = ((System.Drawing.Font)(resources.GetObject("btnDiacTitleu0103.Font")));
-            this.btnDiacTitleu0103.Image = ((System.Drawing.Image)(resources.GetObject("btnDiacTitleu0103.Image")));
-            this.btnDiacTitleu0103.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnDiacTitleu0103.ImageAlign")));
-            this.btnDiacTitleu0103.ImageIndex = ((int)(resources.GetObject("btnDiacTitleu0103.ImageIndex")));
-            this.btnDiacTitleu0103.ImageList = this.imgListButtonu0103;
-            this.btnDiacTitleu0103.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnDiacTitleu0103.ImeMode")));
-            this.btnDiacTitleu0103.Location = ((System.Drawing.Point)(resources.GetObject("btnDiacTitleu0103.Location")));
-            this.btnDiacTitleu0103.Name = "btnDiacTitleu0103";
-            this.btnDiacTitleu0103.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnDiacTitleu0103.RightToLeft")));
-            this.btnDiacTitleu0103.Size = ((System.Drawing.Size)(resources.GetObject("btnDiacTitleu0103.Size")));
-            this.btnDiacTitleu0103.TabIndex = ((int)(resources.GetObject("btnDiacTitleu0103.TabIndex")));
-            this.btnDiacTitleu0103.Text = resources.GetString("btnDiacTitleu0103.Text");
-            this.btnDiacTitleu0103.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnDiacTitleu0103.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.btnDiacTitleu0103, resources.GetString("btnDiacTitleu0103.ToolTip"));
-            this.btnDiacTitleu0103.Visible = ((bool)(resources.GetObject("btnDiacTitleu0103.Visible")));
-            this.btnDiacTitleu0103.Click += new System.EventHandler(this.btnDiacTitleu0103_Click);
-            this.lblDiacsAuthors.AccessibleDescription = ((string)(resources.GetObject("lblDiacsAuthors.AccessibleDescription")));
-            this.lblDiacsAuthors.AccessibleName = ((string)(resources.GetObject("lblDiacsAuthors.AccessibleName")));
-            this.lblDiacsAuthors.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblDiacsAuthors.Anchor")));
-            this.lblDiacsAuthors.AutoSize = ((bool)(resources.GetObject("lblDiacsAuthors.AutoSize")));
-            this.lblDiacsAuthors.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblDiacsAuthors.Dock")));
-            this.lblDiacsAuthors.Enabled = ((bool)(resources.GetObject("lblDiacsAuthors.Enabled")));
-            this.lblDiacsAuthors.Font = ((System.Drawing.Font)(resources.GetObject("lblDiacsAuthors.Font")));
-            this.lblDiacsAuthors.Image = ((System.Drawing.Image)(resources.GetObject("lblDiacsAuthors.Image")));
-            this.lblDiacsAuthors.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblDiacsAuthors.ImageAlign")));
-            this.lblDiacsAuthors.ImageIndex = ((int)(resources.GetObject("lblDiacsAuthors.ImageIndex")));
-            this.lblDiacsAuthors.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblDiacsAuthors.ImeMode")));
-            this.lblDiacsAuthors.Location = ((System.Drawing.Point)(resources.GetObject("lblDiacsAuthors.Location")));
-            this.lblDiacsAuthors.Name = "lblDiacsAuthors";
-            this.lblDiacsAuthors.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblDiacsAuthors.RightToLeft")));
-            this.lblDiacsAuthors.Size = ((System.Drawing.Size)(resources.GetObject("lblDiacsAuthors.Size")));
-            this.lblDiacsAuthors.TabIndex = ((int)(resources.GetObject("lblDiacsAuthors.TabIndex")));
-            this.lblDiacsAuthors.Text = resources.GetString("lblDiacsAuthors.Text");
-            this.lblDiacsAuthors.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblDiacsAuthors.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblDiacsAuthors, resources.GetString("lblDiacsAuthors.ToolTip"));
-            this.lblDiacsAuthors.Visible = ((bool)(resources.GetObject("lblDiacsAuthors.Visible")));
-            this.lblDiacsTitle.AccessibleDescription = ((string)(resources.GetObject("lblDiacsTitle.AccessibleDescription")));
-            this.lblDiacsTitle.AccessibleName = ((string)(resources.GetObject("lblDiacsTitle.AccessibleName")));
-            this.lblDiacsTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblDiacsTitle.Anchor")));
-            this.lblDiacsTitle.AutoSize = ((bool)(resources.GetObject("lblDiacsTitle.AutoSize")));
-            this.lblDiacsTitle.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblDiacsTitle.Dock")));
-            this.lblDiacsTitle.Enabled = ((bool)(resources.GetObject("lblDiacsTitle.Enabled")));
-            this.lblDiacsTitle.Font = ((System.Drawing.Font)(resources.GetObject("lblDiacsTitle.Font")));
-            this.lblDiacsTitle.Image = ((System.Drawing.Image)(resources.GetObject("lblDiacsTitle.Image")));
-            this.lblDiacsTitle.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblDiacsTitle.ImageAlign")));
-            this.lblDiacsTitle.ImageIndex = ((int)(resources.GetObject("lblDiacsTitle.ImageIndex")));
-            this.lblDiacsTitle.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblDiacsTitle.ImeMode")));
-            this.lblDiacsTitle.Location = ((System.Drawing.Point)(resources.GetObject("lblDiacsTitle.Location")));
-            this.lblDiacsTitle.Name = "lblDiacsTitle";
-            this.lblDiacsTitle.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblDiacsTitle.RightToLeft")));
-            this.lblDiacsTitle.Size = ((System.Drawing.Size)(resources.GetObject("lblDiacsTitle.Size")));
-            this.lblDiacsTitle.TabIndex = ((int)(resources.GetObject("lblDiacsTitle.TabIndex")));
-            this.lblDiacsTitle.Text = resources.GetString("lblDiacsTitle.Text");
-            this.lblDiacsTitle.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblDiacsTitle.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblDiacsTitle, resources.GetString("lblDiacsTitle.ToolTip"));
-            this.lblDiacsTitle.Visible = ((bool)(resources.GetObject("lblDiacsTitle.Visible")));
-            this.lblSelectCategory.AccessibleDescription = ((string)(resources.GetObject("lblSelectCategory.AccessibleDescription")));
-            this.lblSelectCategory.AccessibleName = ((string)(resources.GetObject("lblSelectCategory.AccessibleName")));
-            this.lblSelectCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblSelectCategory.Anchor")));
-            this.lblSelectCategory.AutoSize = ((bool)(resources.GetObject("lblSelectCategory.AutoSize")));
-            this.lblSelectCategory.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblSelectCategory.Dock")));
-            this.lblSelectCategory.Enabled = ((bool)(resources.GetObject("lblSelectCategory.Enabled")));
-            this.lblSelectCategory.Font = ((System.Drawing.Font)(resources.GetObject("lblSelectCategory.Font")));
-            this.lblSelectCategory.Image = ((System.Drawing.Image)(resources.GetObject("lblSelectCategory.Image")));
-            this.lblSelectCategory.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblSelectCategory.ImageAlign")));
-            this.lblSelectCategory.ImageIndex = ((int)(resources.GetObject("lblSelectCategory.ImageIndex")));
-            this.lblSelectCategory.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblSelectCategory.ImeMode")));
-            this.lblSelectCategory.Location = ((System.Drawing.Point)(resources.GetObject("lblSelectCategory.Location")));
-            this.lblSelectCategory.Name = "lblSelectCategory";
-            this.lblSelectCategory.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblSelectCategory.RightToLeft")));
-            this.lblSelectCategory.Size = ((System.Drawing.Size)(resources.GetObject("lblSelectCategory.Size")));
-            this.lblSelectCategory.TabIndex = ((int)(resources.GetObject("lblSelectCategory.TabIndex")));
-            this.lblSelectCategory.Text = resources.GetString("lblSelectCategory.Text");
-            this.lblSelectCategory.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblSelectCategory.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblSelectCategory, resources.GetString("lblSelectCategory.ToolTip"));
-            this.lblSelectCategory.Visible = ((bool)(resources.GetObject("lblSelectCategory.Visible")));
-            this.btnResetSearch.AccessibleDescription = ((string)(resources.GetObject("btnResetSearch.AccessibleDescription")));
-            this.btnResetSearch.AccessibleName = ((string)(resources.GetObject("btnResetSearch.AccessibleName")));
-            this.btnResetSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnResetSearch.Anchor")));
-            this.btnResetSearch.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnResetSearch.BackgroundImage")));
-            this.btnResetSearch.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnResetSearch.Dock")));
-            this.btnResetSearch.Enabled = ((bool)(resources.GetObject("btnResetSearch.Enabled")));
-            this.btnResetSearch.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnResetSearch.FlatStyle")));
-            this.btnResetSearch.Font = ((System.Drawing.Font)(resources.GetObject("btnResetSearch.Font")));
-            this.btnResetSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnResetSearch.Image")));
-            this.btnResetSearch.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnResetSearch.ImageAlign")));
-            this.btnResetSearch.ImageIndex = ((int)(resources.GetObject("btnResetSearch.ImageIndex")));
-            this.btnResetSearch.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnResetSearch.ImeMode")));
-            this.btnResetSearch.Location = ((System.Drawing.Point)(resources.GetObject("btnResetSearch.Location")));
-            this.btnResetSearch.Name = "btnResetSearch";
-            this.btnResetSearch.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnResetSearch.RightToLeft")));
-            this.btnResetSearch.Size = ((System.Drawing.Size)(resources.GetObject("btnResetSearch.Size")));
-            this.btnResetSearch.TabIndex = ((int)(resources.GetObject("btnResetSearch.TabIndex")));
-            this.btnResetSearch.Text = resources.GetString("btnResetSearch.Text");
-            this.btnResetSearch.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnResetSearch.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.btnResetSearch, resources.GetString("btnResetSearch.ToolTip"));
-            this.btnResetSearch.Visible = ((bool)(resources.GetObject("btnResetSearch.Visible")));
-            this.btnResetSearch.Click += new System.EventHandler(this.btnResetSearch_Click);
-            this.btnSearch.AccessibleDescription = ((string)(resources.GetObject("btnSearch.AccessibleDescription")));
-            this.btnSearch.AccessibleName = ((string)(resources.GetObject("btnSearch.AccessibleName")));
-            this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnSearch.Anchor")));
-            this.btnSearch.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnSearch.BackgroundImage")));
-            this.btnSearch.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnSearch.Dock")));
-            this.btnSearch.Enabled = ((bool)(resources.GetObject("btnSearch.Enabled")));
-            this.btnSearch.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnSearch.FlatStyle")));
-            this.btnSearch.Font = ((System.Drawing.Font)(resources.GetObject("btnSearch.Font")));
-            this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnSearch.Image")));
-            this.btnSearch.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnSearch.ImageAlign")));
-            this.btnSearch.ImageIndex = ((int)(resources.GetObject("btnSearch.ImageIndex")));
-            this.btnSearch.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnSearch.ImeMode")));
-            this.btnSearch.Location = ((System.Drawing.Point)(resources.GetObject("btnSearch.Location")));
-            this.btnSearch.Name = "btnSearch";
-            this.btnSearch.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnSearch.RightToLeft")));
-            this.btnSearch.Size = ((System.Drawing.Size)(resources.GetObject("btnSearch.Size")));
-            this.btnSearch.TabIndex = ((int)(resources.GetObject("btnSearch.TabIndex")));
-            this.btnSearch.Text = resources.GetString("btnSearch.Text");
-            this.btnSearch.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnSearch.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.btnSearch, resources.GetString("btnSearch.ToolTip"));
-            this.btnSearch.Visible = ((bool)(resources.GetObject("btnSearch.Visible")));
-            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
-            this.ddlHasSolution.AccessibleDescription = ((string)(resources.GetObject("ddlHasSolution.AccessibleDescription")));
-            this.ddlHasSolution.AccessibleName = ((string)(resources.GetObject("ddlHasSolution.AccessibleName")));
-            this.ddlHasSolution.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("ddlHasSolution.Anchor")));
-            this.ddlHasSolution.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ddlHasSolution.BackgroundImage")));
-            this.ddlHasSolution.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("ddlHasSolution.Dock")));
-            this.ddlHasSolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ddlHasSolution.Enabled = ((bool)(resources.GetObject("ddlHasSolution.Enabled")));
-            this.ddlHasSolution.Font = ((System.Drawing.Font)(resources.GetObject("ddlHasSolution.Font")));
-            this.ddlHasSolution.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("ddlHasSolution.ImeMode")));
-            this.ddlHasSolution.IntegralHeight = ((bool)(resources.GetObject("ddlHasSolution.IntegralHeight")));
-            this.ddlHasSolution.ItemHeight = ((int)(resources.GetObject("ddlHasSolution.ItemHeight")));
-            this.ddlHasSolution.Location = ((System.Drawing.Point)(resources.GetObject("ddlHasSolution.Location")));
-            this.ddlHasSolution.MaxDropDownItems = ((int)(resources.GetObject("ddlHasSolution.MaxDropDownItems")));
-            this.ddlHasSolution.MaxLength = ((int)(resources.GetObject("ddlHasSolution.MaxLength")));
-            this.ddlHasSolution.Name = "ddlHasSolution";
-            this.ddlHasSolution.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("ddlHasSolution.RightToLeft")));
-            this.ddlHasSolution.Size = ((System.Drawing.Size)(resources.GetObject("ddlHasSolution.Size")));
-            this.ddlHasSolution.TabIndex = ((int)(resources.GetObject("ddlHasSolution.TabIndex")));
-            this.ddlHasSolution.Text = resources.GetString("ddlHasSolution.Text");
-            this.toolTipSearch.SetToolTip(this.ddlHasSolution, resources.GetString("ddlHasSolution.ToolTip"));
-            this.ddlHasSolution.Visible = ((bool)(resources.GetObject("ddlHasSolution.Visible")));
-            this.lblHasSolution.AccessibleDescription = ((string)(resources.GetObject("lblHasSolution.AccessibleDescription")));
-            this.lblHasSolution.AccessibleName = ((string)(resources.GetObject("lblHasSolution.AccessibleName")));
-            this.lblHasSolution.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblHasSolution.Anchor")));
-            this.lblHasSolution.AutoSize = ((bool)(resources.GetObject("lblHasSolution.AutoSize")));
-            this.lblHasSolution.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblHasSolution.Dock")));
-            this.lblHasSolution.Enabled = ((bool)(resources.GetObject("lblHasSolution.Enabled")));
-            this.lblHasSolution.Font = ((System.Drawing.Font)(resources.GetObject("lblHasSolution.Font")));
-            this.lblHasSolution.Image = ((System.Drawing.Image)(resources.GetObject("lblHasSolution.Image")));
-            this.lblHasSolution.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblHasSolution.ImageAlign")));
-            this.lblHasSolution.ImageIndex = ((int)(resources.GetObject("lblHasSolution.ImageIndex")));
-            this.lblHasSolution.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblHasSolution.ImeMode")));
-            this.lblHasSolution.Location = ((System.Drawing.Point)(resources.GetObject("lblHasSolution.Location")));
-            this.lblHasSolution.Name = "lblHasSolution";
-            this.lblHasSolution.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblHasSolution.RightToLeft")));
-            this.lblHasSolution.Size = ((System.Drawing.Size)(resources.GetObject("lblHasSolution.Size")));
-            this.lblHasSolution.TabIndex = ((int)(resources.GetObject("lblHasSolution.TabIndex")));
-            this.lblHasSolution.Text = resources.GetString("lblHasSolution.Text");
-            this.lblHasSolution.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblHasSolution.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblHasSolution, resources.GetString("lblHasSolution.ToolTip"));
-            this.lblHasSolution.Visible = ((bool)(resources.GetObject("lblHasSolution.Visible")));
-            this.btnSelectCategory.AccessibleDescription = ((string)(resources.GetObject("btnSelectCategory.AccessibleDescription")));
-            this.btnSelectCategory.AccessibleName = ((string)(resources.GetObject("btnSelectCategory.AccessibleName")));
-            this.btnSelectCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnSelectCategory.Anchor")));
-            this.btnSelectCategory.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnSelectCategory.BackgroundImage")));
-            this.btnSelectCategory.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnSelectCategory.Dock")));
-            this.btnSelectCategory.Enabled = ((bool)(resources.GetObject("btnSelectCategory.Enabled")));
-            this.btnSelectCategory.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnSelectCategory.FlatStyle")));
-            this.btnSelectCategory.Font = ((System.Drawing.Font)(resources.GetObject("btnSelectCategory.Font")));
-            this.btnSelectCategory.Image = ((System.Drawing.Image)(resources.GetObject("btnSelectCategory.Image")));
-            this.btnSelectCategory.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnSelectCategory.ImageAlign")));
-            this.btnSelectCategory.ImageIndex = ((int)(resources.GetObject("btnSelectCategory.ImageIndex")));
-            this.btnSelectCategory.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnSelectCategory.ImeMode")));
-            this.btnSelectCategory.Location = ((System.Drawing.Point)(resources.GetObject("btnSelectCategory.Location")));
-            this.btnSelectCategory.Name = "btnSelectCategory";
-            this.btnSelectCategory.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnSelectCategory.RightToLeft")));
-            this.btnSelectCategory.Size = ((System.Drawing.Size)(resources.GetObject("btnSelectCategory.Size")));
-            this.btnSelectCategory.TabIndex = ((int)(resources.GetObject("btnSelectCategory.TabIndex")));
-            this.btnSelectCategory.Text = resources.GetString("btnSelectCategory.Text");
-            this.btnSelectCategory.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnSelectCategory.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.btnSelectCategory, resources.GetString("btnSelectCategory.ToolTip"));
-            this.btnSelectCategory.Visible = ((bool)(resources.GetObject("btnSelectCategory.Visible")));
-            this.btnSelectCategory.Click += new System.EventHandler(this.btnSelectCategory_Click);
-            this.textCategory.AccessibleDescription = ((string)(resources.GetObject("textCategory.AccessibleDescription")));
-            this.textCategory.AccessibleName = ((string)(resources.GetObject("textCategory.AccessibleName")));
-            this.textCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("textCategory.Anchor")));
-            this.textCategory.AutoSize = ((bool)(resources.GetObject("textCategory.AutoSize")));
-            this.textCategory.BackColor = System.Drawing.Color.White;
-            this.textCategory.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("textCategory.BackgroundImage")));
-            this.textCategory.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("textCategory.Dock")));
-            this.textCategory.Enabled = ((bool)(resources.GetObject("textCategory.Enabled")));
-            this.textCategory.Font = ((System.Drawing.Font)(resources.GetObject("textCategory.Font")));
-            this.textCategory.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.textCategory.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("textCategory.ImeMode")));
-            this.textCategory.Location = ((System.Drawing.Point)(resources.GetObject("textCategory.Location")));
-            this.textCategory.MaxLength = ((int)(resources.GetObject("textCategory.MaxLength")));
-            this.textCategory.Multiline = ((bool)(resources.GetObject("textCategory.Multiline")));
-            this.textCategory.Name = "textCategory";
-            this.textCategory.PasswordChar = ((char)(resources.GetObject("textCategory.PasswordChar")));
-            this.textCategory.ReadOnly = true;
-            this.textCategory.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("textCategory.RightToLeft")));
-            this.textCategory.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("textCategory.ScrollBars")));
-            this.textCategory.Size = ((System.Drawing.Size)(resources.GetObject("textCategory.Size")));
-            this.textCategory.TabIndex = ((int)(resources.GetObject("textCategory.TabIndex")));
-            this.textCategory.TabStop = false;
-            this.textCategory.Text = resources.GetString("textCategory.Text");
-            this.textCategory.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("textCategory.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.textCategory, resources.GetString("textCategory.ToolTip"));
-            this.textCategory.Visible = ((bool)(resources.GetObject("textCategory.Visible")));
-            this.textCategory.WordWrap = ((bool)(resources.GetObject("textCategory.WordWrap")));
-            this.textCategory.Enter += new System.EventHandler(this.textCategory_Enter);
-            this.lblCategory.AccessibleDescription = ((string)(resources.GetObject("lblCategory.AccessibleDescription")));
-            this.lblCategory.AccessibleName = ((string)(resources.GetObject("lblCategory.AccessibleName")));
-            this.lblCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblCategory.Anchor")));
-            this.lblCategory.AutoSize = ((bool)(resources.GetObject("lblCategory.AutoSize")));
-            this.lblCategory.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblCategory.Dock")));
-            this.lblCategory.Enabled = ((bool)(resources.GetObject("lblCategory.Enabled")));
-            this.lblCategory.Font = ((System.Drawing.Font)(resources.GetObject("lblCategory.Font")));
-            this.lblCategory.Image = ((System.Drawing.Image)(resources.GetObject("lblCategory.Image")));
-            this.lblCategory.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblCategory.ImageAlign")));
-            this.lblCategory.ImageIndex = ((int)(resources.GetObject("lblCategory.ImageIndex")));
-            this.lblCategory.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblCategory.ImeMode")));
-            this.lblCategory.Location = ((System.Drawing.Point)(resources.GetObject("lblCategory.Location")));
-            this.lblCategory.Name = "lblCategory";
-            this.lblCategory.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblCategory.RightToLeft")));
-            this.lblCategory.Size = ((System.Drawing.Size)(resources.GetObject("lblCategory.Size")));
-            this.lblCategory.TabIndex = ((int)(resources.GetObject("lblCategory.TabIndex")));
-            this.lblCategory.Text = resources.GetString("lblCategory.Text");
-            this.lblCategory.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblCategory.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblCategory, resources.GetString("lblCategory.ToolTip"));
-            this.lblCategory.Visible = ((bool)(resources.GetObject("lblCategory.Visible")));
-            this.ddlTargetGrade.AccessibleDescription = ((string)(resources.GetObject("ddlTargetGrade.AccessibleDescription")));
-            this.ddlTargetGrade.AccessibleName = ((string)(resources.GetObject("ddlTargetGrade.AccessibleName")));
-            this.ddlTargetGrade.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("ddlTargetGrade.Anchor")));
-            this.ddlTargetGrade.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ddlTargetGrade.BackgroundImage")));
-            this.ddlTargetGrade.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("ddlTargetGrade.Dock")));
-            this.ddlTargetGrade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ddlTargetGrade.Enabled = ((bool)(resources.GetObject("ddlTargetGrade.Enabled")));
-            this.ddlTargetGrade.Font = ((System.Drawing.Font)(resources.GetObject("ddlTargetGrade.Font")));
-            this.ddlTargetGrade.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("ddlTargetGrade.ImeMode")));
-            this.ddlTargetGrade.IntegralHeight = ((bool)(resources.GetObject("ddlTargetGrade.IntegralHeight")));
-            this.ddlTargetGrade.ItemHeight = ((int)(resources.GetObject("ddlTargetGrade.ItemHeight")));
-            this.ddlTargetGrade.Location = ((System.Drawing.Point)(resources.GetObject("ddlTargetGrade.Location")));
-            this.ddlTargetGrade.MaxDropDownItems = ((int)(resources.GetObject("ddlTargetGrade.MaxDropDownItems")));
-            this.ddlTargetGrade.MaxLength = ((int)(resources.GetObject("ddlTargetGrade.MaxLength")));
-            this.ddlTargetGrade.Name = "ddlTargetGrade";
-            this.ddlTargetGrade.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("ddlTargetGrade.RightToLeft")));
-            this.ddlTargetGrade.Size = ((System.Drawing.Size)(resources.GetObject("ddlTargetGrade.Size")));
-            this.ddlTargetGrade.TabIndex = ((int)(resources.GetObject("ddlTargetGrade.TabIndex")));
-            this.ddlTargetGrade.Text = resources.GetString("ddlTargetGrade.Text");
-            this.toolTipSearch.SetToolTip(this.ddlTargetGrade, resources.GetString("ddlTargetGrade.ToolTip"));
-            this.ddlTargetGrade.Visible = ((bool)(resources.GetObject("ddlTargetGrade.Visible")));
-            this.lblTargetGrade.AccessibleDescription = ((string)(resources.GetObject("lblTargetGrade.AccessibleDescription")));
-            this.lblTargetGrade.AccessibleName = ((string)(resources.GetObject("lblTargetGrade.AccessibleName")));
-            this.lblTargetGrade.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblTargetGrade.Anchor")));
-            this.lblTargetGrade.AutoSize = ((bool)(resources.GetObject("lblTargetGrade.AutoSize")));
-            this.lblTargetGrade.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblTargetGrade.Dock")));
-            this.lblTargetGrade.Enabled = ((bool)(resources.GetObject("lblTargetGrade.Enabled")));
-            this.lblTargetGrade.Font = ((System.Drawing.Font)(resources.GetObject("lblTargetGrade.Font")));
-            this.lblTargetGrade.Image = ((System.Drawing.Image)(resources.GetObject("lblTargetGrade.Image")));
-            this.lblTargetGrade.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblTargetGrade.ImageAlign")));
-            this.lblTargetGrade.ImageIndex = ((int)(resources.GetObject("lblTargetGrade.ImageIndex")));
-            this.lblTargetGrade.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblTargetGrade.ImeMode")));
-            this.lblTargetGrade.Location = ((System.Drawing.Point)(resources.GetObject("lblTargetGrade.Location")));
-            this.lblTargetGrade.Name = "lblTargetGrade";
-            this.lblTargetGrade.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblTargetGrade.RightToLeft")));
-            this.lblTargetGrade.Size = ((System.Drawing.Size)(resources.GetObject("lblTargetGrade.Size")));
-            this.lblTargetGrade.TabIndex = ((int)(resources.GetObject("lblTargetGrade.TabIndex")));
-            this.lblTargetGrade.Text = resources.GetString("lblTargetGrade.Text");
-            this.lblTargetGrade.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblTargetGrade.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblTargetGrade, resources.GetString("lblTargetGrade.ToolTip"));
-            this.lblTargetGrade.Visible = ((bool)(resources.GetObject("lblTargetGrade.Visible")));
-            this.lblAuthors.AccessibleDescription = ((string)(resources.GetObject("lblAuthors.AccessibleDescription")));
-            this.lblAuthors.AccessibleName = ((string)(resources.GetObject("lblAuthors.AccessibleName")));
-            this.lblAuthors.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblAuthors.Anchor")));
-            this.lblAuthors.AutoSize = ((bool)(resources.GetObject("lblAuthors.AutoSize")));
-            this.lblAuthors.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblAuthors.Dock")));
-            this.lblAuthors.Enabled = ((bool)(resources.GetObject("lblAuthors.Enabled")));
-            this.lblAuthors.Font = ((System.Drawing.Font)(resources.GetObject("lblAuthors.Font")));
-            this.lblAuthors.Image = ((System.Drawing.Image)(resources.GetObject("lblAuthors.Image")));
-            this.lblAuthors.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblAuthors.ImageAlign")));
-            this.lblAuthors.ImageIndex = ((int)(resources.GetObject("lblAuthors.ImageIndex")));
-            this.lblAuthors.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblAuthors.ImeMode")));
-            this.lblAuthors.Location = ((System.Drawing.Point)(resources.GetObject("lblAuthors.Location")));
-            this.lblAuthors.Name = "lblAuthors";
-            this.lblAuthors.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblAuthors.RightToLeft")));
-            this.lblAuthors.Size = ((System.Drawing.Size)(resources.GetObject("lblAuthors.Size")));
-            this.lblAuthors.TabIndex = ((int)(resources.GetObject("lblAuthors.TabIndex")));
-            this.lblAuthors.Text = resources.GetString("lblAuthors.Text");
-            this.lblAuthors.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblAuthors.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblAuthors, resources.GetString("lblAuthors.ToolTip"));
-            this.lblAuthors.Visible = ((bool)(resources.GetObject("lblAuthors.Visible")));
-            this.lblTitle.AccessibleDescription = ((string)(resources.GetObject("lblTitle.AccessibleDescription")));
-            this.lblTitle.AccessibleName = ((string)(resources.GetObject("lblTitle.AccessibleName")));
-            this.lblTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblTitle.Anchor")));
-            this.lblTitle.AutoSize = ((bool)(resources.GetObject("lblTitle.AutoSize")));
-            this.lblTitle.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblTitle.Dock")));
-            this.lblTitle.Enabled = ((bool)(resources.GetObject("lblTitle.Enabled")));
-            this.lblTitle.Font = ((System.Drawing.Font)(resources.GetObject("lblTitle.Font")));
-            this.lblTitle.Image = ((System.Drawing.Image)(resources.GetObject("lblTitle.Image")));
-            this.lblTitle.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblTitle.ImageAlign")));
-            this.lblTitle.ImageIndex = ((int)(resources.GetObject("lblTitle.ImageIndex")));
-            this.lblTitle.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblTitle.ImeMode")));
-            this.lblTitle.Location = ((System.Drawing.Point)(resources.GetObject("lblTitle.Location")));
-            this.lblTitle.Name = "lblTitle";
-            this.lblTitle.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblTitle.RightToLeft")));
-            this.lblTitle.Size = ((System.Drawing.Size)(resources.GetObject("lblTitle.Size")));
-            this.lblTitle.TabIndex = ((int)(resources.GetObject("lblTitle.TabIndex")));
-            this.lblTitle.Text = resources.GetString("lblTitle.Text");
-            this.lblTitle.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblTitle.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblTitle, resources.GetString("lblTitle.ToolTip"));
-            this.lblTitle.Visible = ((bool)(resources.GetObject("lblTitle.Visible")));
-            this.textFinishYear.AccessibleDescription = ((string)(resources.GetObject("textFinishYear.AccessibleDescription")));
-            this.textFinishYear.AccessibleName = ((string)(resources.GetObject("textFinishYear.AccessibleName")));
-            this.textFinishYear.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("textFinishYear.Anchor")));
-            this.textFinishYear.AutoSize = ((bool)(resources.GetObject("textFinishYear.AutoSize")));
-            this.textFinishYear.BackColor = System.Drawing.Color.White;
-            this.textFinishYear.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("textFinishYear.BackgroundImage")));
-            this.textFinishYear.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("textFinishYear.Dock")));
-            this.textFinishYear.Enabled = ((bool)(resources.GetObject("textFinishYear.Enabled")));
-            this.textFinishYear.Font = ((System.Drawing.Font)(resources.GetObject("textFinishYear.Font")));
-            this.textFinishYear.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("textFinishYear.ImeMode")));
-            this.textFinishYear.Location = ((System.Drawing.Point)(resources.GetObject("textFinishYear.Location")));
-            this.textFinishYear.MaxLength = ((int)(resources.GetObject("textFinishYear.MaxLength")));
-            this.textFinishYear.Multiline = ((bool)(resources.GetObject("textFinishYear.Multiline")));
-            this.textFinishYear.Name = "textFinishYear";
-            this.textFinishYear.PasswordChar = ((char)(resources.GetObject("textFinishYear.PasswordChar")));
-            this.textFinishYear.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("textFinishYear.RightToLeft")));
-            this.textFinishYear.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("textFinishYear.ScrollBars")));
-            this.textFinishYear.Size = ((System.Drawing.Size)(resources.GetObject("textFinishYear.Size")));
-            this.textFinishYear.TabIndex = ((int)(resources.GetObject("textFinishYear.TabIndex")));
-            this.textFinishYear.Text = resources.GetString("textFinishYear.Text");
-            this.textFinishYear.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("textFinishYear.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.textFinishYear, resources.GetString("textFinishYear.ToolTip"));
-            this.textFinishYear.Visible = ((bool)(resources.GetObject("textFinishYear.Visible")));
-            this.textFinishYear.WordWrap = ((bool)(resources.GetObject("textFinishYear.WordWrap")));
-            this.textStartYear.AccessibleDescription = ((string)(resources.GetObject("textStartYear.AccessibleDescription")));
-            this.textStartYear.AccessibleName = ((string)(resources.GetObject("textStartYear.AccessibleName")));
-            this.textStartYear.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("textStartYear.Anchor")));
-            this.textStartYear.AutoSize = ((bool)(resources.GetObject("textStartYear.AutoSize")));
-            this.textStartYear.BackColor = System.Drawing.Color.White;
-            this.textStartYear.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("textStartYear.BackgroundImage")));
-            this.textStartYear.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("textStartYear.Dock")));
-            this.textStartYear.Enabled = ((bool)(resources.GetObject("textStartYear.Enabled")));
-            this.textStartYear.Font = ((System.Drawing.Font)(resources.GetObject("textStartYear.Font")));
-            this.textStartYear.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("textStartYear.ImeMode")));
-            this.textStartYear.Location = ((System.Drawing.Point)(resources.GetObject("textStartYear.Location")));
-            this.textStartYear.MaxLength = ((int)(resources.GetObject("textStartYear.MaxLength")));
-            this.textStartYear.Multiline = ((bool)(resources.GetObject("textStartYear.Multiline")));
-            this.textStartYear.Name = "textStartYear";
-            this.textStartYear.PasswordChar = ((char)(resources.GetObject("textStartYear.PasswordChar")));
-            this.textStartYear.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("textStartYear.RightToLeft")));
-            this.textStartYear.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("textStartYear.ScrollBars")));
-            this.textStartYear.Size = ((System.Drawing.Size)(resources.GetObject("textStartYear.Size")));
-            this.textStartYear.TabIndex = ((int)(resources.GetObject("textStartYear.TabIndex")));
-            this.textStartYear.Text = resources.GetString("textStartYear.Text");
-            this.textStartYear.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("textStartYear.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.textStartYear, resources.GetString("textStartYear.ToolTip"));
-            this.textStartYear.Visible = ((bool)(resources.GetObject("textStartYear.Visible")));
-            this.textStartYear.WordWrap = ((bool)(resources.GetObject("textStartYear.WordWrap")));
-            this.lblFinishYear.AccessibleDescription = ((string)(resources.GetObject("lblFinishYear.AccessibleDescription")));
-            this.lblFinishYear.AccessibleName = ((string)(resources.GetObject("lblFinishYear.AccessibleName")));
-            this.lblFinishYear.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblFinishYear.Anchor")));
-            this.lblFinishYear.AutoSize = ((bool)(resources.GetObject("lblFinishYear.AutoSize")));
-            this.lblFinishYear.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblFinishYear.Dock")));
-            this.lblFinishYear.Enabled = ((bool)(resources.GetObject("lblFinishYear.Enabled")));
-            this.lblFinishYear.Font = ((System.Drawing.Font)(resources.GetObject("lblFinishYear.Font")));
-            this.lblFinishYear.Image = ((System.Drawing.Image)(resources.GetObject("lblFinishYear.Image")));
-            this.lblFinishYear.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblFinishYear.ImageAlign")));
-            this.lblFinishYear.ImageIndex = ((int)(resources.GetObject("lblFinishYear.ImageIndex")));
-            this.lblFinishYear.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblFinishYear.ImeMode")));
-            this.lblFinishYear.Location = ((System.Drawing.Point)(resources.GetObject("lblFinishYear.Location")));
-            this.lblFinishYear.Name = "lblFinishYear";
-            this.lblFinishYear.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblFinishYear.RightToLeft")));
-            this.lblFinishYear.Size = ((System.Drawing.Size)(resources.GetObject("lblFinishYear.Size")));
-            this.lblFinishYear.TabIndex = ((int)(resources.GetObject("lblFinishYear.TabIndex")));
-            this.lblFinishYear.Text = resources.GetString("lblFinishYear.Text");
-            this.lblFinishYear.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblFinishYear.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblFinishYear, resources.GetString("lblFinishYear.ToolTip"));
-            this.lblFinishYear.Visible = ((bool)(resources.GetObject("lblFinishYear.Visible")));
-            this.lblStartYear.AccessibleDescription = ((string)(resources.GetObject("lblStartYear.AccessibleDescription")));
-            this.lblStartYear.AccessibleName = ((string)(resources.GetObject("lblStartYear.AccessibleName")));
-            this.lblStartYear.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblStartYear.Anchor")));
-            this.lblStartYear.AutoSize = ((bool)(resources.GetObject("lblStartYear.AutoSize")));
-            this.lblStartYear.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblStartYear.Dock")));
-            this.lblStartYear.Enabled = ((bool)(resources.GetObject("lblStartYear.Enabled")));
-            this.lblStartYear.Font = ((System.Drawing.Font)(resources.GetObject("lblStartYear.Font")));
-            this.lblStartYear.Image = ((System.Drawing.Image)(resources.GetObject("lblStartYear.Image")));
-            this.lblStartYear.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblStartYear.ImageAlign")));
-            this.lblStartYear.ImageIndex = ((int)(resources.GetObject("lblStartYear.ImageIndex")));
-            this.lblStartYear.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblStartYear.ImeMode")));
-            this.lblStartYear.Location = ((System.Drawing.Point)(resources.GetObject("lblStartYear.Location")));
-            this.lblStartYear.Name = "lblStartYear";
-            this.lblStartYear.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblStartYear.RightToLeft")));
-            this.lblStartYear.Size = ((System.Drawing.Size)(resources.GetObject("lblStartYear.Size")));
-            this.lblStartYear.TabIndex = ((int)(resources.GetObject("lblStartYear.TabIndex")));
-            this.lblStartYear.Text = resources.GetString("lblStartYear.Text");
-            this.lblStartYear.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblStartYear.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblStartYear, resources.GetString("lblStartYear.ToolTip"));
-            this.lblStartYear.Visible = ((bool)(resources.GetObject("lblStartYear.Visible")));
-            this.ddlLanguage.AccessibleDescription = ((string)(resources.GetObject("ddlLanguage.AccessibleDescription")));
-            this.ddlLanguage.AccessibleName = ((string)(resources.GetObject("ddlLanguage.AccessibleName")));
-            this.ddlLanguage.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("ddlLanguage.Anchor")));
-            this.ddlLanguage.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ddlLanguage.BackgroundImage")));
-            this.ddlLanguage.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("ddlLanguage.Dock")));
-            this.ddlLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ddlLanguage.Enabled = ((bool)(resources.GetObject("ddlLanguage.Enabled")));
-            this.ddlLanguage.Font = ((System.Drawing.Font)(resources.GetObject("ddlLanguage.Font")));
-            this.ddlLanguage.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("ddlLanguage.ImeMode")));
-            this.ddlLanguage.IntegralHeight = ((bool)(resources.GetObject("ddlLanguage.IntegralHeight")));
-            this.ddlLanguage.ItemHeight = ((int)(resources.GetObject("ddlLanguage.ItemHeight")));
-            this.ddlLanguage.Location = ((System.Drawing.Point)(resources.GetObject("ddlLanguage.Location")));
-            this.ddlLanguage.MaxDropDownItems = ((int)(resources.GetObject("ddlLanguage.MaxDropDownItems")));
-            this.ddlLanguage.MaxLength = ((int)(resources.GetObject("ddlLanguage.MaxLength")));
-            this.ddlLanguage.Name = "ddlLanguage";
-            this.ddlLanguage.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("ddlLanguage.RightToLeft")));
-            this.ddlLanguage.Size = ((System.Drawing.Size)(resources.GetObject("ddlLanguage.Size")));
-            this.ddlLanguage.TabIndex = ((int)(resources.GetObject("ddlLanguage.TabIndex")));
-            this.ddlLanguage.Text = resources.GetString("ddlLanguage.Text");
-            this.toolTipSearch.SetToolTip(this.ddlLanguage, resources.GetString("ddlLanguage.ToolTip"));
-            this.ddlLanguage.Visible = ((bool)(resources.GetObject("ddlLanguage.Visible")));
-            this.lblLanguage.AccessibleDescription = ((string)(resources.GetObject("lblLanguage.AccessibleDescription")));
-            this.lblLanguage.AccessibleName = ((string)(resources.GetObject("lblLanguage.AccessibleName")));
-            this.lblLanguage.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblLanguage.Anchor")));
-            this.lblLanguage.AutoSize = ((bool)(resources.GetObject("lblLanguage.AutoSize")));
-            this.lblLanguage.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblLanguage.Dock")));
-            this.lblLanguage.Enabled = ((bool)(resources.GetObject("lblLanguage.Enabled")));
-            this.lblLanguage.Font = ((System.Drawing.Font)(resources.GetObject("lblLanguage.Font")));
-            this.lblLanguage.Image = ((System.Drawing.Image)(resources.GetObject("lblLanguage.Image")));
-            this.lblLanguage.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblLanguage.ImageAlign")));
-            this.lblLanguage.ImageIndex = ((int)(resources.GetObject("lblLanguage.ImageIndex")));
-            this.lblLanguage.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblLanguage.ImeMode")));
-            this.lblLanguage.Location = ((System.Drawing.Point)(resources.GetObject("lblLanguage.Location")));
-            this.lblLanguage.Name = "lblLanguage";
-            this.lblLanguage.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblLanguage.RightToLeft")));
-            this.lblLanguage.Size = ((System.Drawing.Size)(resources.GetObject("lblLanguage.Size")));
-            this.lblLanguage.TabIndex = ((int)(resources.GetObject("lblLanguage.TabIndex")));
-            this.lblLanguage.Text = resources.GetString("lblLanguage.Text");
-            this.lblLanguage.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblLanguage.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblLanguage, resources.GetString("lblLanguage.ToolTip"));
-            this.lblLanguage.Visible = ((bool)(resources.GetObject("lblLanguage.Visible")));
-            this.ddlSubType.AccessibleDescription = ((string)(resources.GetObject("ddlSubType.AccessibleDescription")));
-            this.ddlSubType.AccessibleName = ((string)(resources.GetObject("ddlSubType.AccessibleName")));
-            this.ddlSubType.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("ddlSubType.Anchor")));
-            this.ddlSubType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ddlSubType.BackgroundImage")));
-            this.ddlSubType.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("ddlSubType.Dock")));
-            this.ddlSubType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ddlSubType.Enabled = ((bool)(resources.GetObject("ddlSubType.Enabled")));
-            this.ddlSubType.Font = ((System.Drawing.Font)(resources.GetObject("ddlSubType.Font")));
-            this.ddlSubType.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("ddlSubType.ImeMode")));
-            this.ddlSubType.IntegralHeight = ((bool)(resources.GetObject("ddlSubType.IntegralHeight")));
-            this.ddlSubType.ItemHeight = ((int)(resources.GetObject("ddlSubType.ItemHeight")));
-            this.ddlSubType.Location = ((System.Drawing.Point)(resources.GetObject("ddlSubType.Location")));
-            this.ddlSubType.MaxDropDownItems = ((int)(resources.GetObject("ddlSubType.MaxDropDownItems")));
-            this.ddlSubType.MaxLength = ((int)(resources.GetObject("ddlSubType.MaxLength")));
-            this.ddlSubType.Name = "ddlSubType";
-            this.ddlSubType.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("ddlSubType.RightToLeft")));
-            this.ddlSubType.Size = ((System.Drawing.Size)(resources.GetObject("ddlSubType.Size")));
-            this.ddlSubType.TabIndex = ((int)(resources.GetObject("ddlSubType.TabIndex")));
-            this.ddlSubType.Text = resources.GetString("ddlSubType.Text");
-            this.toolTipSearch.SetToolTip(this.ddlSubType, resources.GetString("ddlSubType.ToolTip"));
-            this.ddlSubType.Visible = ((bool)(resources.GetObject("ddlSubType.Visible")));
-            this.lblSubType.AccessibleDescription = ((string)(resources.GetObject("lblSubType.AccessibleDescription")));
-            this.lblSubType.AccessibleName = ((string)(resources.GetObject("lblSubType.AccessibleName")));
-            this.lblSubType.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblSubType.Anchor")));
-            this.lblSubType.AutoSize = ((bool)(resources.GetObject("lblSubType.AutoSize")));
-            this.lblSubType.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblSubType.Dock")));
-            this.lblSubType.Enabled = ((bool)(resources.GetObject("lblSubType.Enabled")));
-            this.lblSubType.Font = ((System.Drawing.Font)(resources.GetObject("lblSubType.Font")));
-            this.lblSubType.Image = ((System.Drawing.Image)(resources.GetObject("lblSubType.Image")));
-            this.lblSubType.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblSubType.ImageAlign")));
-            this.lblSubType.ImageIndex = ((int)(resources.GetObject("lblSubType.ImageIndex")));
-            this.lblSubType.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblSubType.ImeMode")));
-            this.lblSubType.Location = ((System.Drawing.Point)(resources.GetObject("lblSubType.Location")));
-            this.lblSubType.Name = "lblSubType";
-            this.lblSubType.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblSubType.RightToLeft")));
-            this.lblSubType.Size = ((System.Drawing.Size)(resources.GetObject("lblSubType.Size")));
-            this.lblSubType.TabIndex = ((int)(resources.GetObject("lblSubType.TabIndex")));
-            this.lblSubType.Text = resources.GetString("lblSubType.Text");
-            this.lblSubType.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblSubType.TextAlign")));
-            this.toolTipSearch.SetToolTip(this.lblSubType, resources.GetString("lblSubType.ToolTip"));
-            this.lblSubType.Visible = ((bool)(resources.GetObject("lblSubType.Visible")));
-            this.ddlType.AccessibleDescription = ((string)(resources.GetObject("ddlType.AccessibleDescription")));
-            this.ddlType.AccessibleName = ((string)(resources.GetObject("ddlType.AccessibleName")));
-            this.ddlType.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("ddlType.Anchor")));
-            this.ddlType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ddlType.BackgroundImage")));
-        }
+    private void InitializeComponent()
+    {
+      this.components = new System.ComponentModel.Container();
+      System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmMain));
+      this.panelContent = new System.Windows.Forms.Panel();
+      this.splitter = new System.Windows.Forms.Splitter();
+      this.panelResults = new System.Windows.Forms.Panel();
+      this.btnAddToCollection = new System.Windows.Forms.Button();
+      this.btnViewArticles = new System.Windows.Forms.Button();
+      this.btnDeleteFromCollection = new System.Windows.Forms.Button();
+      this.panelGridResults = new System.Windows.Forms.Panel();
+      this.panelGMGrid = new System.Windows.Forms.Panel();
+      this.gridResults = new System.Windows.Forms.DataGrid();
+      this.resultsData = new GMViewerBL.ResultsData();
+      this.gridResultsStyle = new System.Windows.Forms.DataGridTableStyle();
+      this.dataGridBool_Select = new frmMain.GMDataGridBoolColumn();
+      this.dataGridTextBox_Type = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Subtype = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Year = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_IssueNo = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_GMId = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Authors = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Grade = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Title = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Categories = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_Solution = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_ContestDate = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.dataGridTextBox_ContestLocation = new System.Windows.Forms.DataGridTextBoxColumn();
+      this.pictureResultsLeft = new System.Windows.Forms.PictureBox();
+      this.pictureResultsBottomLeft = new System.Windows.Forms.PictureBox();
+      this.pictureResultsBottom = new System.Windows.Forms.PictureBox();
+      this.pictureResultsBottomRight = new System.Windows.Forms.PictureBox();
+      this.pictureResultsRight = new System.Windows.Forms.PictureBox();
+      this.pictureResultsTopRight = new System.Windows.Forms.PictureBox();
+      this.pictureResultsTop = new System.Windows.Forms.PictureBox();
+      this.pictureResultsTopLeft = new System.Windows.Forms.PictureBox();
+      this.panelResultsHeader = new System.Windows.Forms.Panel();
+      this.chkSelectAll = new System.Windows.Forms.CheckBox();
+      this.labelCurrentView = new System.Windows.Forms.Label();
+      this.labelRecordsNo = new System.Windows.Forms.Label();
+      this.pictureEcher = new System.Windows.Forms.PictureBox();
+      this.lblNoRecords = new System.Windows.Forms.Label();
+      this.panelResultsPages = new System.Windows.Forms.Panel();
+      this.linkLastPage = new System.Windows.Forms.LinkLabel();
+      this.linkFirstPage = new System.Windows.Forms.LinkLabel();
+      this.linkNextPages = new System.Windows.Forms.LinkLabel();
+      this.linkPrevPages = new System.Windows.Forms.LinkLabel();
+      this.labelResultsPage = new System.Windows.Forms.Label();
+      this.pictureFooterTopRight = new System.Windows.Forms.PictureBox();
+      this.panelFooter = new System.Windows.Forms.Panel();
+      this.panelNavigation = new System.Windows.Forms.Panel();
+      this.panel1 = new System.Windows.Forms.Panel();
+      this.panel2 = new System.Windows.Forms.Panel();
+      this.panelSWImg = new System.Windows.Forms.Panel();
+      this.tabctrlNavigation = new System.Windows.Forms.TabControl();
+      this.tabCronology = new System.Windows.Forms.TabPage();
+      this.btnCronologyColapseAll = new System.Windows.Forms.Button();
+      this.treeCronology = new System.Windows.Forms.TreeView();
+      this.tabCategories = new System.Windows.Forms.TabPage();
+      this.btnCategoryColapseAll = new System.Windows.Forms.Button();
+      this.treeCategory = new System.Windows.Forms.TreeView();
+      this.tabSearch = new System.Windows.Forms.TabPage();
+      this.textAuthors = new System.Windows.Forms.RichTextBox();
+      this.textTitle = new System.Windows.Forms.RichTextBox();
+      this.btnDiacAuthorsu0163 = new System.Windows.Forms.Button();
+      this.imgListButtonu0163 = new System.Windows.Forms.ImageList(this.components);
+      this.btnDiacAuthorsu015F = new System.Windows.Forms.Button();
+      this.imgListButtonu015F = new System.Windows.Forms.ImageList(this.components);
+      this.btnDiacAuthorsu00E2 = new System.Windows.Forms.Button();
+      this.imgListButtonu00E2 = new System.Windows.Forms.ImageList(this.components);
+      this.btnDiacAuthorsu00EE = new System.Windows.Forms.Button();
+      this.imgListButtonu00EE = new System.Windows.Forms.ImageList(this.components);
+      this.btnDiacAuthorsu0103 = new System.Windows.Forms.Button();
+      this.imgListButtonu0103 = new System.Windows.Forms.ImageList(this.components);
+      this.btnDiacTitleu0163 = new System.Windows.Forms.Button();
+      this.btnDiacTitleu015F = new System.Windows.Forms.Button();
+      this.btnDiacTitleu00E2 = new System.Windows.Forms.Button();
+      this.btnDiacTitleu00EE = new System.Windows.Forms.Button();
+      this.btnDiacTitleu0103 = new System.Windows.Forms.Button();
+      this.lblDiacsAuthors = new System.Windows.Forms.Label();
+      this.lblDiacsTitle = new System.Windows.Forms.Label();
+      this.lblSelectCategory = new System.Windows.Forms.Label();
+      this.btnResetSearch = new System.Windows.Forms.Button();
+      this.btnSearch = new System.Windows.Forms.Button();
+      this.ddlHasSolution = new System.Windows.Forms.ComboBox();
+      this.lblHasSolution = new System.Windows.Forms.Label();
+      this.btnSelectCategory = new System.Windows.Forms.Button();
+      this.textCategory = new System.Windows.Forms.TextBox();
+      this.lblCategory = new System.Windows.Forms.Label();
+      this.ddlTargetGrade = new System.Windows.Forms.ComboBox();
+      this.lblTargetGrade = new System.Windows.Forms.Label();
+      this.lblAuthors = new System.Windows.Forms.Label();
+      this.lblTitle = new System.Windows.Forms.Label();
+      this.textFinishYear = new System.Windows.Forms.TextBox();
+      this.textStartYear = new System.Windows.Forms.TextBox();
+      this.lblFinishYear = new System.Windows.Forms.Label();
+      this.lblStartYear = new System.Windows.Forms.Label();
+      this.ddlLanguage = new System.Windows.Forms.ComboBox();
+      this.lblLanguage = new System.Windows.Forms.Label();
+      this.ddlSubType = new System.Windows.Forms.ComboBox();
+      this.lblSubType = new System.Windows.Forms.Label();
+      this.ddlType = new System.Windows.Forms.ComboBox();
+      this.lblType = new System.Windows.Forms.Label();
+      this.tabCollections = new System.Windows.Forms.TabPage();
+      this.groupCollections = new System.Windows.Forms.GroupBox();
+      this.btnCollectionCancel = new System.Windows.Forms.Button();
+      this.btnSaveCollection = new System.Windows.Forms.Button();
+      this.comboCollectionUser = new System.Windows.Forms.ComboBox();
+      this.textCollectionName = new System.Windows.Forms.TextBox();
+      this.labelCollectionUser = new System.Windows.Forms.Label();
+      this.labelCollectionName = new System.Windows.Forms.Label();
+      this.btnExportCollection = new System.Windows.Forms.Button();
+      this.btnImportCollection = new System.Windows.Forms.Button();
+      this.btnDeleteCollection = new System.Windows.Forms.Button();
+      this.btnUpdateCollection = new System.Windows.Forms.Button();
+      this.btnAddCollection = new System.Windows.Forms.Button();
+      this.listCollections = new System.Windows.Forms.ListBox();
+      this.contextMenu_Application = new System.Windows.Forms.ContextMenu();
+      this.menuItem_Activate = new System.Windows.Forms.MenuItem();
+      this.menuItem_ImportContent = new System.Windows.Forms.MenuItem();
+      this.menuItem_Close = new System.Windows.Forms.MenuItem();
+      this.imgTreeCronology = new System.Windows.Forms.ImageList(this.components);
+      this.imgTreeCategory = new System.Windows.Forms.ImageList(this.components);
+      this.contextMenu_Help = new System.Windows.Forms.ContextMenu();
+      this.menuItem_Help = new System.Windows.Forms.MenuItem();
+      this.menuItem_GMWeb = new System.Windows.Forms.MenuItem();
+      this.menuItem_ElvanixWeb = new System.Windows.Forms.MenuItem();
+      this.menuItem_About = new System.Windows.Forms.MenuItem();
+      this.panelMenu = new System.Windows.Forms.Panel();
+      this.pictureBox_MenuRight = new System.Windows.Forms.PictureBox();
+      this.pictureBox_MenuLeft = new System.Windows.Forms.PictureBox();
+      this.pictureBox_MenuCenter = new System.Windows.Forms.PictureBox();
+      this.btnApplication = new System.Windows.Forms.Button();
+      this.btnHelp = new System.Windows.Forms.Button();
+      this.btnAuthors = new System.Windows.Forms.Button();
+      this.toolTipSearch = new System.Windows.Forms.ToolTip(this.components);
+      this.panelContent.SuspendLayout();
+      this.panelResults.SuspendLayout();
+      this.panelGridResults.SuspendLayout();
+      this.panelGMGrid.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.gridResults)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.resultsData)).BeginInit();
+      this.panelResultsHeader.SuspendLayout();
+      this.panelResultsPages.SuspendLayout();
+      this.panelNavigation.SuspendLayout();
+      this.tabctrlNavigation.SuspendLayout();
+      this.tabCronology.SuspendLayout();
+      this.tabCategories.SuspendLayout();
+      this.tabSearch.SuspendLayout();
+      this.tabCollections.SuspendLayout();
+      this.groupCollections.SuspendLayout();
+      this.panelMenu.SuspendLayout();
+      this.SuspendLayout();
+      // 
+      // panelContent
+      // 
+      this.panelContent.AccessibleDescription = ((string)(resources.GetObject("panelContent.AccessibleDescription")));
+      this.panelContent.AccessibleName = ((string)(resources.GetObject("panelContent.AccessibleName")));
+      this.panelContent.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("panelContent.Anchor")));
+      this.panelContent.AutoScroll = ((bool)(resources.GetObject("panelContent.AutoScroll")));
+      this.panelContent.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("panelContent.AutoScrollMargin")));
+      this.panelContent.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("panelContent.AutoScrollMinSize")));
+      this.panelContent.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panelContent.BackgroundImage")));
+      this.panelContent.Controls.Add(this.splitter);
+      this.panelContent.Controls.Add(this.panelResults);
+      this.panelContent.Controls.Add(this.panelNavigation);
+      this.panelContent.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("panelContent.Dock")));
+      this.panelContent.DockPadding.Left = 4;
+      this.panelContent.DockPadding.Right = 4;
+      this.panelContent.Enabled = ((bool)(resources.GetObject("panelContent.Enabled")));
+      this.panelContent.Font = ((System.Drawing.Font)(resources.GetObject("panelContent.Font")));
+      this.panelContent.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panelContent.ImeMode")));
+      this.panelContent.Location = ((System.Drawing.Point)(resources.GetObject("panelContent.Location")));
+      this.panelContent.Name = "panelContent";
+      this.panelContent.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panelContent.RightToLeft")));
+      this.panelContent.Size = ((System.Drawing.Size)(resources.GetObject("panelContent.Size")));
+      this.panelContent.TabIndex = ((int)(resources.GetObject("panelContent.TabIndex")));
+      this.panelContent.Text = resources.GetString("panelContent.Text");
+      this.toolTipSearch.SetToolTip(this.panelContent, resources.GetString("panelContent.ToolTip"));
+      this.panelContent.Visible = ((bool)(resources.GetObject("panelContent.Visible")));
+      // 
+      // splitter
+      // 
+      this.splitter.AccessibleDescription = ((string)(resources.GetObject("splitter.AccessibleDescription")));
+      this.splitter.AccessibleName = ((string)(resources.GetObject("splitter.AccessibleName")));
+      this.splitter.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("splitter.Anchor")));
+      this.splitter.BackColor = System.Drawing.Color.White;
+      this.splitter.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("splitter.BackgroundImage")));
+      this.splitter.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("splitter.Dock")));
+      this.splitter.Enabled = ((bool)(resources.GetObject("splitter.Enabled")));
+      this.splitter.Font = ((System.Drawing.Font)(resources.GetObject("splitter.Font")));
+      this.splitter.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("splitter.ImeMode")));
+      this.splitter.Location = ((System.Drawing.Point)(resources.GetObject("splitter.Location")));
+      this.splitter.MinExtra = ((int)(resources.GetObject("splitter.MinExtra")));
+      this.splitter.MinSize = ((int)(resources.GetObject("splitter.MinSize")));
+      this.splitter.Name = "splitter";
+      this.splitter.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("splitter.RightToLeft")));
+      this.splitter.Size = ((System.Drawing.Size)(resources.GetObject("splitter.Size")));
+      this.splitter.TabIndex = ((int)(resources.GetObject("splitter.TabIndex")));
+      this.splitter.TabStop = false;
+      this.toolTipSearch.SetToolTip(this.splitter, resources.GetString("splitter.ToolTip"));
+      this.splitter.Visible = ((bool)(resources.GetObject("splitter.Visible")));
+      this.splitter.Paint += new System.Windows.Forms.PaintEventHandler(this.splitter_Paint);
+      // 
+      // panelResults
+      // 
+      this.panelResults.AccessibleDescription = ((string)(resources.GetObject("panelResults.AccessibleDescription")));
+      this.panelResults.AccessibleName = ((string)(resources.GetObject("panelResults.AccessibleName")));
+      this.panelResults.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("panelResults.Anchor")));
+      this.panelResults.AutoScroll = ((bool)(resources.GetObject("panelResults.AutoScroll")));
+      this.panelResults.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("panelResults.AutoScrollMargin")));
+      this.panelResults.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("panelResults.AutoScrollMinSize")));
+      this.panelResults.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(253)), ((System.Byte)(103)), ((System.Byte)(0)));
+      this.panelResults.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panelResults.BackgroundImage")));
+      this.panelResults.Controls.Add(this.btnAddToCollection);
+      this.panelResults.Controls.Add(this.btnViewArticles);
+      this.panelResults.Controls.Add(this.btnDeleteFromCollection);
+      this.panelResults.Controls.Add(this.panelGridResults);
+      this.panelResults.Controls.Add(this.panelResultsPages);
+      this.panelResults.Controls.Add(this.pictureFooterTopRight);
+      this.panelResults.Controls.Add(this.panelFooter);
+      this.panelResults.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("panelResults.Dock")));
+      this.panelResults.Enabled = ((bool)(resources.GetObject("panelResults.Enabled")));
+      this.panelResults.Font = ((System.Drawing.Font)(resources.GetObject("panelResults.Font")));
+      this.panelResults.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panelResults.ImeMode")));
+      this.panelResults.Location = ((System.Drawing.Point)(resources.GetObject("panelResults.Location")));
+      this.panelResults.Name = "panelResults";
+      this.panelResults.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panelResults.RightToLeft")));
+      this.panelResults.Size = ((System.Drawing.Size)(resources.GetObject("panelResults.Size")));
+      this.panelResults.TabIndex = ((int)(resources.GetObject("panelResults.TabIndex")));
+      this.panelResults.Text = resources.GetString("panelResults.Text");
+      this.toolTipSearch.SetToolTip(this.panelResults, resources.GetString("panelResults.ToolTip"));
+      this.panelResults.Visible = ((bool)(resources.GetObject("panelResults.Visible")));
+      // 
+      // btnAddToCollection
+      // 
+      this.btnAddToCollection.AccessibleDescription = ((string)(resources.GetObject("btnAddToCollection.AccessibleDescription")));
+      this.btnAddToCollection.AccessibleName = ((string)(resources.GetObject("btnAddToCollection.AccessibleName")));
+      this.btnAddToCollection.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnAddToCollection.Anchor")));
+      this.btnAddToCollection.BackColor = System.Drawing.SystemColors.Control;
+      this.btnAddToCollection.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddToCollection.BackgroundImage")));
+      this.btnAddToCollection.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnAddToCollection.Dock")));
+      this.btnAddToCollection.Enabled = ((bool)(resources.GetObject("btnAddToCollection.Enabled")));
+      this.btnAddToCollection.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnAddToCollection.FlatStyle")));
+      this.btnAddToCollection.Font = ((System.Drawing.Font)(resources.GetObject("btnAddToCollection.Font")));
+      this.btnAddToCollection.Image = ((System.Drawing.Image)(resources.GetObject("btnAddToCollection.Image")));
+      this.btnAddToCollection.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnAddToCollection.ImageAlign")));
+      this.btnAddToCollection.ImageIndex = ((int)(resources.GetObject("btnAddToCollection.ImageIndex")));
+      this.btnAddToCollection.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnAddToCollection.ImeMode")));
+      this.btnAddToCollection.Location = ((System.Drawing.Point)(resources.GetObject("btnAddToCollection.Location")));
+      this.btnAddToCollection.Name = "btnAddToCollection";
+      this.btnAddToCollection.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnAddToCollection.RightToLeft")));
+      this.btnAddToCollection.Size = ((System.Drawing.Size)(resources.GetObject("btnAddToCollection.Size")));
+      this.btnAddToCollection.TabIndex = ((int)(resources.GetObject("btnAddToCollection.TabIndex")));
+      this.btnAddToCollection.Text = resources.GetString("btnAddToCollection.Text");
+      this.btnAddToCollection.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnAddToCollection.TextAlign")));
+      this.toolTipSearch.SetToolTip(this.btnAddToCollection, resources.GetString("btnAddToCollection.ToolTip"));
+      this.btnAddToCollection.Visible = ((bool)(resources.GetObject("btnAddToCollection.Visible")));
+      this.btnAddToCollection.Click += new System.EventHandler(this.btnAddToCollection_Click);
+      // 
+      // btnViewArticles
+      // 
+      this.btnViewArticles.AccessibleDescription = ((string)(resources.GetObject("btnViewArticles.AccessibleDescription")));
+      this.btnViewArticles.AccessibleName = ((string)(resources.GetObject("btnViewArticles.AccessibleName")));
+      this.btnViewArticles.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnViewArticles.Anchor")));
+      this.btnViewArticles.BackColor = System.Drawing.SystemColors.Control;
+      this.btnViewArticles.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnViewArticles.BackgroundImage")));
+      this.btnViewArticles.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnViewArticles.Dock")));
+      this.btnViewArticles.Enabled = ((bool)(resources.GetObject("btnViewArticles.Enabled")));
+      this.btnViewArticles.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnViewArticles.FlatStyle")));
+      this.btnViewArticles.Font = ((System.Drawing.Font)(resources.GetObject("btnViewArticles.Font")));
+      this.btnViewArticles.Image = ((System.Drawing.Image)(resources.GetObject("btnViewArticles.Image")));
+      this.btnViewArticles.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnViewArticles.ImageAlign")));
+      this.btnViewArticles.ImageIndex = ((int)(resources.GetObject("btnViewArticles.ImageIndex")));
+      this.btnViewArticles.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnViewArticles.ImeMode")));
+      this.btnViewArticles.Location = ((System.Drawing.Point)(resources.GetObject("btnViewArticles.Location")));
+      this.btnViewArticles.Name = "btnViewArticles";
+      this.btnViewArticles.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnViewArticles.RightToLeft")));
+      this.btnViewArticles.Size = ((System.Drawing.Size)(resources.GetObject("btnViewArticles.Size")));
+      this.btnViewArticles.TabIndex = ((int)(resources.GetObject("btnViewArticles.TabIndex")));
+      this.btnViewArticles.Text = resources.GetString("btnViewArticles.Text");
+      this.btnViewArticles.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnViewArticles.TextAlign")));
+      this.toolTipSearch.SetToolTip(this.btnViewArticles, resources.GetString("btnViewArticles.ToolTip"));
+      this.btnViewArticles.Visible = ((bool)(resources.GetObject("btnViewArticles.Visible")));
+      this.btnViewArticles.Click += new System.EventHandler(this.btnViewArticles_Click);
+      // 
+      // btnDeleteFromCollection
+      // 
+      this.btnDeleteFromCollection.AccessibleDescription = ((string)(resources.GetObject("btnDeleteFromCollection.AccessibleDescription")));
+      this.btnDeleteFromCollection.AccessibleName = ((string)(resources.GetObject("btnDeleteFromCollection.AccessibleName")));
+      this.btnDeleteFromCollection.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnDeleteFromCollection.Anchor")));
+      this.btnDeleteFromCollection.BackColor = System.Drawing.SystemColors.Control;
+      this.btnDeleteFromCollection.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDeleteFromCollection.BackgroundImage")));
+      this.btnDeleteFromCollection.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnDeleteFromCollection.Dock")));
+      this.btnDeleteFromCollection.Enabled = ((bool)(resources.GetObject("btnDeleteFromCollection.Enabled")));
+      this.btnDeleteFromCollection.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnDeleteFromCollection.FlatStyle")));
+      this.btnDeleteFromCollection.Font = ((System.Drawing.Font)(resources.GetObject("btnDeleteFromCollection.Font")));
+      this.btnDeleteFromCollection.Image = ((System.Drawing.Image)(resources.GetObject("btnDeleteFromCollection.Image")));
+      this.btnDeleteFromCollection.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnDeleteFromCollection.ImageAlign")));
+      this.btnDeleteFromCollection.ImageIndex = ((int)(resources.GetObject("btnDeleteFromCollection.ImageIndex")));
+      this.btnDeleteFromCollection.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnDeleteFromCollection.ImeMode")));
+      this.btnDeleteFromCollection.Location = ((System.Drawing.Point)(resources.GetObject("btnDeleteFromCollection.Location")));
+      this.btnDeleteFromCollection.Name = "btnDeleteFromCollection";
+      this.btnDeleteFromCollection.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnDeleteFromCollection.RightToLeft")));
+      this.btnDeleteFromCollection.Size = ((System.Drawing.Size)(resources.GetObject("btnDeleteFromCollection.Size")));
+      this.btnDeleteFromCollection.TabIndex = ((int)(resources.GetObject("btnDeleteFromCollection.TabIndex")));
+      this.btnDeleteFromCollection.Text = resources.GetString("btnDeleteFromCollection.Text");
+      this.btnDeleteFromCollection.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnDeleteFromCollection.TextAlign")));
+      this.toolTipSearch.SetToolTip(this.btnDeleteFromCollection, resources.GetString("btnDeleteFromCollection.ToolTip"));
+      this.btnDeleteFromCollection.Visible = ((bool)(resources.GetObject("btnDeleteFromCollection.Visible")));
+      this.btnDeleteFromCollection.Click += new System.EventHandler(this.btnDeleteFromCollection_Click);
+      // 
+      // panelGridResults
+      // 
+      this.panelGridResults.AccessibleDescription = ((string)(resources.GetObject("panelGridResults.AccessibleDescription")));
+      this.panelGridResults.AccessibleName = ((string)(resources.GetObject("panelGridResults.AccessibleName")));
+      this.panelGridResults.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("panelGridResults.Anchor")));
+      this.panelGridResults.AutoScroll = ((bool)(resources.GetObject("panelGridResults.AutoScroll")));
+      this.panelGridResults.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("panelGridResults.AutoScrollMargin")));
+      this.panelGridResults.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("panelGridResults.AutoScrollMinSize")));
+      this.panelGridResults.BackColor = System.Drawing.Color.White;
+      this.panelGridResults.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panelGridResults.BackgroundImage")));
+      this.panelGridResults.Controls.Add(this.panelGMGrid);
+      this.panelGridResults.Controls.Add(this.pictureResultsLeft);
+      this.panelGridResults.Controls.Add(this.pictureResultsBottomLeft);
+      this.panelGridResults.Controls.Add(this.pictureResultsBottom);
+      this.panelGridResults.Controls.Add(this.pictureResultsBottomRight);
+      this.panelGridResults.Controls.Add(this.pictureResultsRight);
+      this.panelGridResults.Controls.Add(this.pictureResultsTopRight);
+      this.panelGridResults.Controls.Add(this.pictureResultsTop);
+      this.panelGridResults.Controls.Add(this.pictureResultsTopLeft);
+      this.panelGridResults.Controls.Add(this.panelResultsHeader);
+      this.panelGridResults.Controls.Add(this.pictureEcher);
+      this.panelGridResults.Controls.Add(this.lblNoRecords);
+      this.panelGridResults.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("panelGridResults.Dock")));
+      this.panelGridResults.Enabled = ((bool)(resources.GetObject("panelGridResults.Enabled")));
+      this.panelGridResults.Font = ((System.Drawing.Font)(resources.GetObject("panelGridResults.Font")));
+      this.panelGridResults.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panelGridResults.ImeMode")));
+      this.panelGridResults.Location = ((System.Drawing.Point)(resources.GetObject("panelGridResults.Location")));
+      this.panelGridResults.Name = "panelGridResults";
+      this.panelGridResults.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panelGridResults.RightToLeft")));
+      this.panelGridResults.Size = ((System.Drawing.Size)(resources.GetObject("panelGridResults.Size")));
+      this.panelGridResults.TabIndex = ((int)(resources.GetObject("panelGridResults.TabIndex")));
+      this.panelGridResults.Text = resources.GetString("panelGridResults.Text");
+      this.toolTipSearch.SetToolTip(this.panelGridResults, resources.GetString("panelGridResults.ToolTip"));
+      this.panelGridResults.Visible = ((bool)(resources.GetObject("panelGridResults.Visible")));
+      // 
+      // panelGMGrid
+      // 
+      this.panelGMGrid.AccessibleDescription = ((string)(resources.GetObject("panelGMGrid.AccessibleDescription")));
+      this.panelGMGrid.AccessibleName = ((string)(resources.GetObject("panelGMGrid.AccessibleName")));
+      this.panelGMGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("panelGMGrid.Anchor")));
+      this.panelGMGrid.AutoScroll = ((bool)(resources.GetObject("panelGMGrid.AutoScroll")));
+      this.panelGMGrid.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("panelGMGrid.AutoScrollMargin")));
+      this.panelGMGrid.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("panelGMGrid.AutoScrollMinSize")));
+      this.panelGMGrid.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panelGMGrid.BackgroundImage")));
+      this.panelGMGrid.Controls.Add(this.gridResults);
+      this.panelGMGrid.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("panelGMGrid.Dock")));
+      this.panelGMGrid.Enabled = ((bool)(resources.GetObject("panelGMGrid.Enabled")));
+      this.panelGMGrid.Font = ((System.Drawing.Font)(resources.GetObject("panelGMGrid.Font")));
+      this.panelGMGrid.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panelGMGrid.ImeMode")));
+      this.panelGMGrid.Location = ((System.Drawing.Point)(resources.GetObject("panelGMGrid.Location")));
+      this.panelGMGrid.Name = "panelGMGrid";
+      this.panelGMGrid.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panelGMGrid.RightToLeft")));
+      this.panelGMGrid.Size = ((System.Drawing.Size)(resources.GetObject("panelGMGrid.Size")));
+      this.panelGMGrid.TabIndex = ((int)(resources.GetObject("panelGMGrid.TabIndex")));
+      this.panelGMGrid.Text = resources.GetString("panelGMGrid.Text");
+      this.toolTipSearch.SetToolTip(this.panelGMGrid, resources.GetString("panelGMGrid.ToolTip"));
+      this.panelGMGrid.Visible = ((bool)(resources.GetObject("panelGMGrid.Visible")));
+      // 
+      // gridResults
+      // 
+      this.gridResults.AccessibleDescription = ((string)(resources.GetObject("gridResults.AccessibleDescription")));
+      this.gridResults.AccessibleName = ((string)(resources.GetObject("gridResults.AccessibleName")));
+      this.gridResults.AllowSorting = false;
+      this.gridResults.AlternatingBackColor = System.Drawing.Color.Aqua;
+      this.gridResults.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("gridResults.Anchor")));
+      this.gridResults.BackColor = System.Drawing.Color.White;
+      this.gridResults.BackgroundColor = System.Drawing.Color.White;
+      this.gridResults.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("gridResults.BackgroundImage")));
+      this.gridResults.BorderStyle = System.Windows.Forms.BorderStyle.None;
+      this.gridResults.CaptionFont = ((System.Drawing.Font)(resources.GetObject("gridResults.CaptionFont")));
+      this.gridResults.CaptionText = resources.GetString("gridResults.CaptionText");
+      this.gridResults.CaptionVisible = false;
+      this.gridResults.DataMember = "";
+      this.gridResults.DataSource = this.resultsData.Results;
+      this.gridResults.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("gridResults.Dock")));
+      this.gridResults.Enabled = ((bool)(resources.GetObject("gridResults.Enabled")));
+      this.gridResults.Font = ((System.Drawing.Font)(resources.GetObject("gridResults.Font")));
+      this.gridResults.HeaderBackColor = System.Drawing.Color.White;
+      this.gridResults.HeaderFont = new System.Drawing.Font("Arial", 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+      this.gridResults.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+      this.gridResults.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("gridResults.ImeMode")));
+      this.gridResults.Location = ((System.Drawing.Point)(resources.GetObject("gridResults.Location")));
+      this.gridResults.Name = "gridResults";
+      this.gridResults.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("gridResults.RightToLeft")));
+      this.gridResults.Size = ((System.Drawing.Size)(resources.GetObject("gridResults.Size")));
+      this.gridResults.TabIndex = ((int)(resources.GetObject("gridResults.TabIndex")));
+      this.gridResults.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+                                                                                            this.gridResultsStyle});
+      this.toolTipSearch.SetToolTip(this.gridResults, resources.GetString("gridResults.ToolTip"));
+      this.gridResults.Visible = ((bool)(resources.GetObject("gridResults.Visible")));
+      this.gridResults.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridResults_MouseDown);
+      this.gridResults.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gridResults_KeyUp);
+      this.gridResults.Click += new System.EventHandler(this.gridResults_Click);
+      this.gridResults.DoubleClick += new System.EventHandler(this.gridResults_DoubleClick);
+      this.gridResults.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gridResults_MouseUp);
+      this.gridResults.CurrentCellChanged += new System.EventHandler(this.gridResults_CurrentCellChanged);
+      this.gridResults.Scroll += new System.EventHandler(this.gridResults_Scroll);
+      this.gridResults.MouseMove += new System.Windows.Forms.MouseEventHandler(this.gridResults_MouseMove);
+      // 
+      // resultsData
+      // 
+      this.resultsData.DataSetName = "ResultsData";
+      this.resultsData.Locale = new System.Globalization.CultureInfo("en-US");
+      // 
+      // gridResultsStyle
+      // 
+      this.gridResultsStyle.AllowSorting = false;
+      this.gridResultsStyle.AlternatingBackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(237)), ((System.Byte)(204)));
+      this.gridResultsStyle.DataGrid = this.gridResults;
+      this.gridResultsStyle.GridColumnStyles.AddRange(new System.Windows.Forms.DataGridColumnStyle[] {
+                                                                                                       this.dataGridBool_Select,
+                                                                                                       this.dataGridTextBox_Type,
+                                                                                                       this.dataGridTextBox_Subtype,
+                                                                                                       this.dataGridTextBox_Year,
+                                                                                                       this.dataGridTextBox_IssueNo,
+                                                                                                       this.dataGridTextBox_GMId,
+                                                                                                       this.dataGridTextBox_Authors,
+                                                                                                       this.dataGridTextBox_Grade,
+                                                                                                       this.dataGridTextBox_Title,
+                                                                                                       this.dataGridTextBox_Categories,
+                                                                                                       this.dataGridTextBox_Solution,
+                                                                                                       this.dataGridTextBox_ContestDate,
+                                                                                                       this.dataGridTextBox_ContestLocation});
+      this.gridResultsStyle.HeaderBackColor = System.Drawing.Color.FromArgb(((System.Byte)(253)), ((System.Byte)(103)), ((System.Byte)(0)));
+      this.gridResultsStyle.HeaderFont = ((System.Drawing.Font)(resources.GetObject("gridResultsStyle.HeaderFont")));
+      this.gridResultsStyle.HeaderForeColor = System.Drawing.Color.White;
+      this.gridResultsStyle.MappingName = "Results";
+      this.gridResultsStyle.PreferredColumnWidth = ((int)(resources.GetObject("gridResultsStyle.PreferredColumnWidth")));
+      this.gridResultsStyle.PreferredRowHeight = ((int)(resources.GetObject("gridResultsStyle.PreferredRowHeight")));
+      this.gridResultsStyle.RowHeadersVisible = false;
+      this.gridResultsStyle.RowHeaderWidth = ((int)(resources.GetObject("gridResultsStyle.RowHeaderWidth")));
+      this.gridResultsStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(253)), ((System.Byte)(103)), ((System.Byte)(0)));
+      // 
+      // dataGridBool_Select
+      // 
+      this.dataGridBool_Select.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridBool_Select.Alignment")));
+      this.dataGridBool_Select.AllowNull = false;
+      // Under Mono ticks are set by gridResults_Click alone: Mono's bool column otherwise writes
+      // its own state back over them when the cell is left.
+      this.dataGridBool_Select.ReadOnly = Type.GetType("Mono.Runtime") != null;
+      this.dataGridBool_Select.FalseValue = false;
+      this.dataGridBool_Select.HeaderText = resources.GetString("dataGridBool_Select.HeaderText");
+      this.dataGridBool_Select.MappingName = resources.GetString("dataGridBool_Select.MappingName");
+      this.dataGridBool_Select.NullText = resources.GetString("dataGridBool_Select.NullText");
+      this.dataGridBool_Select.NullValue = "false";
+      this.dataGridBool_Select.TrueValue = true;
+      this.dataGridBool_Select.Width = ((int)(resources.GetObject("dataGridBool_Select.Width")));
+      // 
+      // dataGridTextBox_Type
+      // 
+      this.dataGridTextBox_Type.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Type.Alignment")));
+      this.dataGridTextBox_Type.Format = "";
+      this.dataGridTextBox_Type.FormatInfo = null;
+      this.dataGridTextBox_Type.HeaderText = resources.GetString("dataGridTextBox_Type.HeaderText");
+      this.dataGridTextBox_Type.MappingName = resources.GetString("dataGridTextBox_Type.MappingName");
+      this.dataGridTextBox_Type.NullText = resources.GetString("dataGridTextBox_Type.NullText");
+      this.dataGridTextBox_Type.ReadOnly = true;
+      this.dataGridTextBox_Type.Width = ((int)(resources.GetObject("dataGridTextBox_Type.Width")));
+      // 
+      // dataGridTextBox_Subtype
+      // 
+      this.dataGridTextBox_Subtype.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Subtype.Alignment")));
+      this.dataGridTextBox_Subtype.Format = "";
+      this.dataGridTextBox_Subtype.FormatInfo = null;
+      this.dataGridTextBox_Subtype.HeaderText = resources.GetString("dataGridTextBox_Subtype.HeaderText");
+      this.dataGridTextBox_Subtype.MappingName = resources.GetString("dataGridTextBox_Subtype.MappingName");
+      this.dataGridTextBox_Subtype.NullText = resources.GetString("dataGridTextBox_Subtype.NullText");
+      this.dataGridTextBox_Subtype.ReadOnly = true;
+      this.dataGridTextBox_Subtype.Width = ((int)(resources.GetObject("dataGridTextBox_Subtype.Width")));
+      // 
+      // dataGridTextBox_Year
+      // 
+      this.dataGridTextBox_Year.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Year.Alignment")));
+      this.dataGridTextBox_Year.Format = "";
+      this.dataGridTextBox_Year.FormatInfo = null;
+      this.dataGridTextBox_Year.HeaderText = resources.GetString("dataGridTextBox_Year.HeaderText");
+      this.dataGridTextBox_Year.MappingName = resources.GetString("dataGridTextBox_Year.MappingName");
+      this.dataGridTextBox_Year.NullText = resources.GetString("dataGridTextBox_Year.NullText");
+      this.dataGridTextBox_Year.ReadOnly = true;
+      this.dataGridTextBox_Year.Width = ((int)(resources.GetObject("dataGridTextBox_Year.Width")));
+      // 
+      // dataGridTextBox_IssueNo
+      // 
+      this.dataGridTextBox_IssueNo.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_IssueNo.Alignment")));
+      this.dataGridTextBox_IssueNo.Format = "";
+      this.dataGridTextBox_IssueNo.FormatInfo = null;
+      this.dataGridTextBox_IssueNo.HeaderText = resources.GetString("dataGridTextBox_IssueNo.HeaderText");
+      this.dataGridTextBox_IssueNo.MappingName = resources.GetString("dataGridTextBox_IssueNo.MappingName");
+      this.dataGridTextBox_IssueNo.NullText = resources.GetString("dataGridTextBox_IssueNo.NullText");
+      this.dataGridTextBox_IssueNo.ReadOnly = true;
+      this.dataGridTextBox_IssueNo.Width = ((int)(resources.GetObject("dataGridTextBox_IssueNo.Width")));
+      // 
+      // dataGridTextBox_GMId
+      // 
+      this.dataGridTextBox_GMId.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_GMId.Alignment")));
+      this.dataGridTextBox_GMId.Format = "";
+      this.dataGridTextBox_GMId.FormatInfo = null;
+      this.dataGridTextBox_GMId.HeaderText = resources.GetString("dataGridTextBox_GMId.HeaderText");
+      this.dataGridTextBox_GMId.MappingName = resources.GetString("dataGridTextBox_GMId.MappingName");
+      this.dataGridTextBox_GMId.NullText = resources.GetString("dataGridTextBox_GMId.NullText");
+      this.dataGridTextBox_GMId.Width = ((int)(resources.GetObject("dataGridTextBox_GMId.Width")));
+      // 
+      // dataGridTextBox_Authors
+      // 
+      this.dataGridTextBox_Authors.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Authors.Alignment")));
+      this.dataGridTextBox_Authors.Format = "";
+      this.dataGridTextBox_Authors.FormatInfo = null;
+      this.dataGridTextBox_Authors.HeaderText = resources.GetString("dataGridTextBox_Authors.HeaderText");
+      this.dataGridTextBox_Authors.MappingName = resources.GetString("dataGridTextBox_Authors.MappingName");
+      this.dataGridTextBox_Authors.NullText = resources.GetString("dataGridTextBox_Authors.NullText");
+      this.dataGridTextBox_Authors.ReadOnly = true;
+      this.dataGridTextBox_Authors.Width = ((int)(resources.GetObject("dataGridTextBox_Authors.Width")));
+      // 
+      // dataGridTextBox_Grade
+      // 
+      this.dataGridTextBox_Grade.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Grade.Alignment")));
+      this.dataGridTextBox_Grade.Format = "";
+      this.dataGridTextBox_Grade.FormatInfo = null;
+      this.dataGridTextBox_Grade.HeaderText = resources.GetString("dataGridTextBox_Grade.HeaderText");
+      this.dataGridTextBox_Grade.MappingName = resources.GetString("dataGridTextBox_Grade.MappingName");
+      this.dataGridTextBox_Grade.NullText = resources.GetString("dataGridTextBox_Grade.NullText");
+      this.dataGridTextBox_Grade.ReadOnly = true;
+      this.dataGridTextBox_Grade.Width = ((int)(resources.GetObject("dataGridTextBox_Grade.Width")));
+      // 
+      // dataGridTextBox_Title
+      // 
+      this.dataGridTextBox_Title.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Title.Alignment")));
+      this.dataGridTextBox_Title.Format = "";
+      this.dataGridTextBox_Title.FormatInfo = null;
+      this.dataGridTextBox_Title.HeaderText = resources.GetString("dataGridTextBox_Title.HeaderText");
+      this.dataGridTextBox_Title.MappingName = resources.GetString("dataGridTextBox_Title.MappingName");
+      this.dataGridTextBox_Title.NullText = resources.GetString("dataGridTextBox_Title.NullText");
+      this.dataGridTextBox_Title.ReadOnly = true;
+      this.dataGridTextBox_Title.Width = ((int)(resources.GetObject("dataGridTextBox_Title.Width")));
+      // 
+      // dataGridTextBox_Categories
+      // 
+      this.dataGridTextBox_Categories.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Categories.Alignment")));
+      this.dataGridTextBox_Categories.Format = "";
+      this.dataGridTextBox_Categories.FormatInfo = null;
+      this.dataGridTextBox_Categories.HeaderText = resources.GetString("dataGridTextBox_Categories.HeaderText");
+      this.dataGridTextBox_Categories.MappingName = resources.GetString("dataGridTextBox_Categories.MappingName");
+      this.dataGridTextBox_Categories.NullText = resources.GetString("dataGridTextBox_Categories.NullText");
+      this.dataGridTextBox_Categories.ReadOnly = true;
+      this.dataGridTextBox_Categories.Width = ((int)(resources.GetObject("dataGridTextBox_Categories.Width")));
+      // 
+      // dataGridTextBox_Solution
+      // 
+      this.dataGridTextBox_Solution.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_Solution.Alignment")));
+      this.dataGridTextBox_Solution.Format = "";
+      this.dataGridTextBox_Solution.FormatInfo = null;
+      this.dataGridTextBox_Solution.HeaderText = resources.GetString("dataGridTextBox_Solution.HeaderText");
+      this.dataGridTextBox_Solution.MappingName = resources.GetString("dataGridTextBox_Solution.MappingName");
+      this.dataGridTextBox_Solution.NullText = resources.GetString("dataGridTextBox_Solution.NullText");
+      this.dataGridTextBox_Solution.ReadOnly = true;
+      this.dataGridTextBox_Solution.Width = ((int)(resources.GetObject("dataGridTextBox_Solution.Width")));
+      // 
+      // dataGridTextBox_ContestDate
+      // 
+      this.dataGridTextBox_ContestDate.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_ContestDate.Alignment")));
+      this.dataGridTextBox_ContestDate.Format = "";
+      this.dataGridTextBox_ContestDate.FormatInfo = null;
+      this.dataGridTextBox_ContestDate.HeaderText = resources.GetString("dataGridTextBox_ContestDate.HeaderText");
+      this.dataGridTextBox_ContestDate.MappingName = resources.GetString("dataGridTextBox_ContestDate.MappingName");
+      this.dataGridTextBox_ContestDate.NullText = resources.GetString("dataGridTextBox_ContestDate.NullText");
+      this.dataGridTextBox_ContestDate.ReadOnly = true;
+      this.dataGridTextBox_ContestDate.Width = ((int)(resources.GetObject("dataGridTextBox_ContestDate.Width")));
+      // 
+      // dataGridTextBox_ContestLocation
+      // 
+      this.dataGridTextBox_ContestLocation.Alignment = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("dataGridTextBox_ContestLocation.Alignment")));
+      this.dataGridTextBox_ContestLocation.Format = "";
+      this.dataGridTextBox_ContestLocation.FormatInfo = null;
+      this.dataGridTextBox_ContestLocation.HeaderText = resources.GetString("dataGridTextBox_ContestLocation.HeaderText");
+      this.dataGridTextBox_ContestLocation.MappingName = resources.GetString("dataGridTextBox_ContestLocation.MappingName");
+      this.dataGridTextBox_ContestLocation.NullText = resources.GetString("dataGridTextBox_ContestLocation.NullText");
+      this.dataGridTextBox_ContestLocation.ReadOnly = true;
+      this.dataGridTextBox_ContestLocation.Width = ((int)(resources.GetObject("dataGridTextBox_ContestLocation.Width")));
+      // 
+      // pictureResultsLeft
+      // 
+      this.pictureResultsLeft.AccessibleDescription = ((string)(resources.GetObject("pictureResultsLeft.AccessibleDescription")));
+      this.pictureResultsLeft.AccessibleName = ((string)(resources.GetObject("pictureResultsLeft.AccessibleName")));
+      this.pictureResultsLeft.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("pictureResultsLeft.Anchor")));
+      this.pictureResultsLeft.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureResultsLeft.BackgroundImage")));
+      this.pictureResultsLeft.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("pictureResultsLeft.Dock")));
+      this.pictureResultsLeft.Enabled = ((bool)(resources.GetObject("pictureResultsLeft.Enabled")));
+      this.pictureResultsLeft.Font = ((System.Drawing.Font)(resources.GetObject("pictureResultsLeft.Font")));
+      this.pictureResultsLeft.Image = ((System.Drawing.Image)(resources.GetObject("pictureResultsLeft.Image")));
+      this.pictureResultsLeft.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("pictureResultsLeft.ImeMode")));
+      this.pictureResultsLeft.Location = ((System.Drawing.Point)(resources.GetObject("pictureResultsLeft.Location")));
+      this.pictureResultsLeft.Name = "pictureResultsLeft";
+      this.pictureResultsLeft.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("pictureResultsLeft.RightToLeft")));
+      this.pictureResultsLeft.Size = ((System.Drawing.Size)(resources.GetObject("pictureResultsLeft.Size")));
+      this.pictureResultsLeft.SizeMode = ((System.Windows.Forms.PictureBoxSizeMode)(resources.GetObject("pictureResultsLeft.SizeMode")));
+      this.pictureResultsLeft.TabIndex = ((int)(resources.GetObject("pictureResultsLeft.TabIndex")));
+      this.pictureResultsLeft.TabStop = false;
+      this.pictureResultsLeft.Text = resources.GetString("pictureResultsLeft.Text");
+      this.toolTipSearch.SetToolTip(this.pictureResultsLeft, resources.GetString("pictureResultsLeft.ToolTip"));
+      this.pictureResultsLeft.Visible = ((bool)(resources.GetObject("pictureResultsLeft.Visible")));
+      // 
+      // pictureResultsBottomLeft
+      // 
+      this.pictureResultsBottomLeft.AccessibleDescription = ((string)(resources.GetObject("pictureResultsBottomLeft.AccessibleDescription")));
+      this.pictureResultsBottomLeft.AccessibleName = ((string)(resources.GetObject("pictureResultsBottomLeft.AccessibleName")));
+      this.pictureResultsBottomLeft.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("pictureResultsBottomLeft.Anchor")));
+      this.pictureResultsBottomLeft.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureResultsBottomLeft.BackgroundImage")));
+      this.pictureResultsBottomLeft.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("pictureResultsBottomLeft.Dock")));
+      this.pictureResultsBottomLeft.Enabled = ((bool)(resources.GetObject("pictureResultsBottomLeft.Enabled")));
+      this.pictureResultsBottomLeft.Font = ((System.Drawing.Font)(resources.GetObject("pictureResultsBottomLeft.Font")));
+      this.pictureResultsBottomLeft.Image = ((System.Drawing.Image)(resources.GetObject("pictureResultsBottomLeft.Image")));
+      this.pictureResultsBottomLeft.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("pictureResultsBottomLeft.ImeMode")));
+      this.pictureResultsBottomLeft.Location = ((System.Drawing.Point)(resources.GetObject("pictureResultsBottomLeft.Location")));
+      this.pictureResultsBottomLeft.Name = "pictureResultsBottomLeft";
+      this.pictureResultsBottomLeft.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("pictureResultsBottomLeft.RightToLeft")));
+      this.pictureResultsBottomLeft.Size = ((System.Drawing.Size)(resources.GetObject("pictureResultsBottomLeft.Size")));
+      this.pictureResultsBottomLeft.SizeMode = ((System.Windows.Forms.PictureBoxSizeMode)(resources.GetObject("pictureResultsBottomLeft.SizeMode")));
+      this.pictureResultsBottomLeft.TabIndex = ((int)(resources.GetObject("pictureResultsBottomLeft.TabIndex")));
+      this.pictureResultsBottomLeft.TabStop = false;
+      this.pictureResultsBottomLeft.Text = resources.GetString("pictureResultsBottomLeft.Text");
+      this.toolTipSearch.SetToolTip(this.pictureResultsBottomLeft, resources.GetString("pictureResultsBottomLeft.ToolTip"));
+      this.pictureResultsBottomLeft.Visible = ((bool)(resources.GetObject("pictureResultsBottomLeft.Visible")));
+      // 
+      // pictureResultsBottom
+      // 
+      this.pictureResultsBottom.AccessibleDescription = ((string)(resources.GetObject("pictureResultsBottom.AccessibleDescription")));
+      this.pictureResultsBottom.AccessibleName = ((string)(resources.GetObject("pictureResultsBottom.AccessibleName")));
+      this.pictureResultsBottom.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("pictureResultsBottom.Anchor")));
+      this.pictureResultsBottom.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureResultsBottom.BackgroundImage")));
+      this.pictureResultsBottom.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("pictureResultsBottom.Dock")));
+      this.pictureResultsBottom.Enabled = ((bool)(resources.GetObject("pictureResultsBottom.Enabled")));
+      this.pictureResultsBottom.Font = ((System.Drawing.Font)(resources.GetObject("pictureResultsBottom.Font")));
+      this.pictureResultsBottom.Image = ((System.Drawing.Image)(resources.GetObject("pictureResultsBottom.Image")));
+      this.pictureResultsBottom.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("pictureResultsBottom.ImeMode")));
+      this.pictureResultsBottom.Location = ((System.Drawing.Point)(resources.GetObject("pictureResultsBottom.Location")));
+      this.pictureResultsBottom.Name = "pictureResultsBottom";
+      this.pictureResultsBottom.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("pictureResultsBottom.RightToLeft")));
+      this.pictureResultsBottom.Size = ((System.Drawing.Size)(resources.GetObject("pictureResultsBottom.Size")));
+      this.pictureResultsBottom.SizeMode = ((System.Windows.Forms.PictureBoxSizeMode)(resources.GetObject("pictureResultsBottom.SizeMode")));
+      this.pictureResultsBottom.TabIndex = ((int)(resources.GetObject("pictureResultsBottom.TabIndex")));
+      this.pictureResultsBottom.TabStop = false;
+      this.InitializeResultsPanel();
+      this.InitializeNavigationTabs();
+      this.InitializeSearchTab();
+      this.InitializeCollectionsTabAndMenus();
+      this.InitializeMenuPanelAndForm();
     }
+
+    #endregion
+  }
 }

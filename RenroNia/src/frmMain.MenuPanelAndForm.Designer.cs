@@ -25,7 +25,7 @@ namespace RenroNia
 		/// Must run last, since it adds the top-level controls, then resumes layout and ends grid
 		/// initialization.
 		/// </summary>
-		private void InitializeComponentPart6()
+		private void InitializeMenuPanelAndForm()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmMain));
 			this.pictureBox_MenuLeft.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("pictureBox_MenuLeft.ImeMode")));

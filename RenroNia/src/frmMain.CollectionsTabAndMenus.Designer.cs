@@ -12,7 +12,7 @@ namespace RenroNia {
             /// Most values load from frmMain resources; a missing key makes the unboxing casts
             /// throw.
             /// </summary>
-            private void InitializeComponentPart5()
+            private void InitializeCollectionsTabAndMenus()
             {
                   System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmMain));
                   this.ddlType.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("ddlType.Dock")));

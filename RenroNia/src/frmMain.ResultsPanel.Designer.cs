@@ -9,7 +9,7 @@ namespace RenroNia
 		/// <summary>
 		/// Reads layout from frmMain resources; a missing bool, int or struct entry throws.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeResultsPanel()
 		{
 			ResourceManager componentResourceManager = new ResourceManager(typeof(frmMain));
 			this.pictureResultsBottom.Text = componentResourceManager.GetString("pictureResultsBottom.Text");

@@ -16,7 +16,7 @@ namespace RenroNia
 		/// <summary>
 		/// Values load from frmMain resources, so every key must exist with the cast type.
 		/// </summary>
-		private void InitializeComponentPart3() {
+		private void InitializeNavigationTabs() {
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmMain));
 			this.tabctrlNavigation.Alignment = ((System.Windows.Forms.TabAlignment)(resources.GetObject("tabctrlNavigation.Alignment")));
 			this.tabctrlNavigation.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("tabctrlNavigation.Anchor")));
