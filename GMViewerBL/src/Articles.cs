@@ -112,14 +112,14 @@ namespace GMViewerBL {
 						string strSqlSln = "SELECT TOP 1 Articles.[AutoId], Issues.[Year], Issues.[Name] AS [IssueNo], ArticleTypes.[Name] AS [Type], ArticleSubTypes.[Name] AS [Subtype], Articles.[HasSolution], Articles.[GMId], Languages.[Name] AS [Language], Articles.[ContestDate], Articles.[ContestLocation], Articles.[Title], Articles.[Authors], TargetGrades.[Name] AS [TargetGrade], Articles.[PositionInIssue], Articles.[ArticleReference], Articles.[FileName], Disks.[Name] AS DiskName " +
 							"FROM ((((((Articles INNER JOIN ArticleSubTypes ON Articles.ArticleSubTypeId = ArticleSubTypes.ArticleSubTypeId) INNER JOIN ArticleTypes ON ArticleSubTypes.ArticleTypeId = ArticleTypes.ArticleTypeId) INNER JOIN Issues ON Articles.IssueId = Issues.IssueId) LEFT JOIN TargetGrades ON Articles.TargetGradeId = TargetGrades.TargetGradeId) LEFT JOIN Languages ON Articles.LanguageId = Languages.LanguageId) LEFT JOIN Disks ON Articles.DiskId = Disks.DiskId) " +
 							"WHERE Articles.ArticleReference = ? AND Articles.ArticleSubTypeId = 13";
-						oAdap.SelectCommand = CreateCommand(strSqlSln, oConn, new string[] { artRow.AutoId.ToString() });
+						oAdap.SelectCommand = CreateCommand(strSqlSln, oConn, new string[] { artRow.AutoId });
 						oAdap.Fill(dsArticles.Articles);
 					}
 					string strSqlOtr = "SELECT TOP 1 Articles.[AutoId], Issues.[Year], Issues.[Name] AS [IssueNo], ArticleTypes.[Name] AS [Type], ArticleSubTypes.[Name] AS [Subtype], Articles.[HasSolution], Articles.[GMId], Languages.[Name] AS [Language], Articles.[ContestDate], Articles.[ContestLocation], Articles.[Title], Articles.[Authors], TargetGrades.[Name] AS [TargetGrade], Articles.[PositionInIssue], Articles.[ArticleReference], Articles.[FileName], Disks.[Name] AS DiskName " +
 						"FROM ((((((Articles INNER JOIN ArticleSubTypes ON Articles.ArticleSubTypeId = ArticleSubTypes.ArticleSubTypeId) INNER JOIN ArticleTypes ON ArticleSubTypes.ArticleTypeId = ArticleTypes.ArticleTypeId) INNER JOIN Issues ON Articles.IssueId = Issues.IssueId) " + 
 						"LEFT JOIN TargetGrades ON Articles.TargetGradeId = TargetGrades.TargetGradeId) LEFT JOIN Languages ON Articles.LanguageId = Languages.LanguageId) LEFT JOIN Disks ON Articles.DiskId = Disks.DiskId) " + 
 						"WHERE Articles.ArticleReference = ? AND Articles.ArticleSubTypeId = 14";
-					oAdap.SelectCommand = CreateCommand(strSqlOtr, oConn, new string[] { artRow.AutoId.ToString() });
+					oAdap.SelectCommand = CreateCommand(strSqlOtr, oConn, new string[] { artRow.AutoId });
 					oAdap.Fill(dsArticles.Articles);
 				}
 			}

@@ -60,7 +60,7 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 		}
 
@@ -96,10 +96,10 @@ namespace GMViewerBL
 					" ORDER BY CollectionId DESC;";
 				cmd2.Connection=cn;
 
-				cmd.Parameters.Add(new OleDbParameter("Name", (OleDbType)OleDbType.VarWChar, 100, "Name"));
-				cmd.Parameters.Add(new OleDbParameter("User", (OleDbType)OleDbType.VarWChar, 100, "User"));						
-				cmd2.Parameters.Add(new OleDbParameter("Name", (OleDbType)OleDbType.VarWChar, 100, "Name"));
-				cmd2.Parameters.Add(new OleDbParameter("User", (OleDbType)OleDbType.VarWChar, 100, "User"));
+				cmd.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 100, "Name"));
+				cmd.Parameters.Add(new OleDbParameter("User", OleDbType.VarWChar, 100, "User"));						
+				cmd2.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 100, "Name"));
+				cmd2.Parameters.Add(new OleDbParameter("User", OleDbType.VarWChar, 100, "User"));
 			
 				cmd.Parameters["Name"].Value = collectionName;
 				cmd.Parameters["User"].Value = userName;
@@ -135,7 +135,7 @@ namespace GMViewerBL
 					cn.Close();
 				// Every failure, including the 204 and 205 errors thrown above, reaches the caller
 				// wrapped as error 1 with the original as the inner exception.
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 			return newCollectionId;
 		}
@@ -176,11 +176,11 @@ namespace GMViewerBL
 
 
 				// Parameters
-				cmd.Parameters.Add(new OleDbParameter("Name", (OleDbType)OleDbType.VarWChar, 100, "Name"));
-				cmd.Parameters.Add(new OleDbParameter("User", (OleDbType)OleDbType.VarWChar, 100, "User"));						
-				cmd.Parameters.Add(new OleDbParameter("CollectionId", (OleDbType)OleDbType.Integer));
-				cmd2.Parameters.Add(new OleDbParameter("Name", (OleDbType)OleDbType.VarWChar, 100, "Name"));
-				cmd2.Parameters.Add(new OleDbParameter("User", (OleDbType)OleDbType.VarWChar, 100, "User"));
+				cmd.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 100, "Name"));
+				cmd.Parameters.Add(new OleDbParameter("User", OleDbType.VarWChar, 100, "User"));						
+				cmd.Parameters.Add(new OleDbParameter("CollectionId", OleDbType.Integer));
+				cmd2.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 100, "Name"));
+				cmd2.Parameters.Add(new OleDbParameter("User", OleDbType.VarWChar, 100, "User"));
 			
 				cmd.Parameters["Name"].Value = collectionName;
 				cmd.Parameters["User"].Value = userName;
@@ -211,7 +211,7 @@ namespace GMViewerBL
 			{
 				if (cn != null)
 					cn.Close();
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 		}
 
@@ -258,7 +258,7 @@ namespace GMViewerBL
 			{
 				if (cn != null)
 					cn.Close();
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 		}
 
@@ -362,7 +362,7 @@ namespace GMViewerBL
 			{
 				if (cn != null)
 					cn.Close();
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 		}
 
@@ -471,7 +471,7 @@ namespace GMViewerBL
 			}
 			catch(Exception Ex)
 			{
-				throw new GMException(1, Ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, Ex);
 			}
 
 			// try to write xml

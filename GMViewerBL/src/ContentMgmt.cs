@@ -30,7 +30,7 @@ namespace GMViewerBL {
 
             } catch (Exception ex) {
 				// Any failure while building the lookup tables is reported as error 1.
-				throw new GMException(1, ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, ex);
             }
 
 			#endregion

@@ -56,7 +56,7 @@ namespace GMViewerBL
 			{
 				// Any failure here surfaces as error 1, with the cause kept as the inner
 				// exception.
-				throw new GMException(1, ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, ex);
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace GMViewerBL
 			}
 			catch (Exception ex)
 			{
-				throw new GMException(1, ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, ex);
 			}
 		}
 	}

@@ -319,7 +319,7 @@ namespace GMViewerBL
 			}
 			catch (Exception ex)
 			{
-				throw new GMException(1, ex);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, ex);
 			}
 			dsResults.Results.DefaultView.AllowNew = false;
 		}
@@ -527,7 +527,7 @@ namespace GMViewerBL
 				{
 					if (conn != null)
 						conn.Close();
-					throw new GMException(1, ex);
+					throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, ex);
 				}
 				m_totalPages = (int) Math.Ceiling((double)m_totalRecords/(double)m_itemsPerPage);
 			}

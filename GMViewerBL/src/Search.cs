@@ -37,20 +37,20 @@ namespace GMViewerBL
 				// The same adapter is reused with a new select command per table. Fill opens and
 				// closes the connection itself when it finds it closed.
 				OleDbDataAdapter Adapter = new OleDbDataAdapter(SQL, Conn);
-				((OleDbDataAdapter)Adapter).Fill(dsSearch.ArticleTypes);
+				Adapter.Fill(dsSearch.ArticleTypes);
 				Adapter.SelectCommand = new OleDbCommand(SQLSubTypes, Conn);
-				((OleDbDataAdapter)Adapter).Fill(dsSearch.ArticleSubTypes);
+				Adapter.Fill(dsSearch.ArticleSubTypes);
 				Adapter.SelectCommand = new OleDbCommand(SQLLanguages, Conn);
-				((OleDbDataAdapter)Adapter).Fill(dsSearch.Languages);
+				Adapter.Fill(dsSearch.Languages);
 				Adapter.SelectCommand = new OleDbCommand(SQLTargetGrades, Conn);
-				((OleDbDataAdapter)Adapter).Fill(dsSearch.TargetGrades);
+				Adapter.Fill(dsSearch.TargetGrades);
 				Conn.Close();
 			}
 			catch(Exception err)
 			{
 				// Any failure, including a database error, reaches callers only as GMException
 				// with code 1 wrapping the original exception.
-				throw new GMException(1, err);
+				throw new GMException(GMException.ErrorCode.UNKNOWN_ERROR, err);
 			}
 		}
 	}
