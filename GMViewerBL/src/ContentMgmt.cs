@@ -304,16 +304,16 @@ namespace GMViewerBL {
             int current = 0;
 
             foreach (DataRow dr in ds.Tables[0].Rows) {
-                string AutoId = (string)dr["AutoId"];
+                string strAutoId = (string)dr["AutoId"];
                 short shortVersion = (short)dr["Version"];
                 short shortIssueYear = (short)dr["IssueYear"];
                 string strFileName = (string)dr["FileName"];
-                short currentVersion = DBGetCurrentVersion (AutoId);
+                short currentVersion = DBGetCurrentVersion (strAutoId);
 
                 //check current version
                 if (shortVersion >= currentVersion) {
                     if (-1 == currentVersion) {
-                        InsertArticle(AutoId, shortIssueYear, (string)dr["IssueName"], (int)dr["ArticleSubTypeId"], shortVersion,
+                        InsertArticle(strAutoId, shortIssueYear, (string)dr["IssueName"], (int)dr["ArticleSubTypeId"], shortVersion,
                                 (System.DBNull.Value == dr["GMId"]) ? "" : (string)dr["GMId"],
                                 (System.DBNull.Value == dr["LanguageName"]) ? "" : (string)dr["LanguageName"],  
                                 (System.DBNull.Value == dr["ContestDate"]) ? "" : (string)dr["ContestDate"],  
@@ -327,7 +327,7 @@ namespace GMViewerBL {
                                 (System.DBNull.Value == dr["ArticleReference"]) ? "" : (string)dr["ArticleReference"],  
                                 strFileName);
                     } else {
-                        UpdateArticle (AutoId, shortIssueYear, (string)dr["IssueName"], (int)dr["ArticleSubTypeId"], shortVersion,
+                        UpdateArticle (strAutoId, shortIssueYear, (string)dr["IssueName"], (int)dr["ArticleSubTypeId"], shortVersion,
                                 (System.DBNull.Value == dr["GMId"]) ? "" : (string)dr["GMId"],
                                 (System.DBNull.Value == dr["LanguageName"]) ? "" : (string)dr["LanguageName"],  
                                 (System.DBNull.Value == dr["ContestDate"]) ? "" : (string)dr["ContestDate"],  
@@ -449,14 +449,14 @@ namespace GMViewerBL {
 
                 // Read all of the output before WaitForExit. If the pipe buffer fills, the child
                 // blocks and the wait never returns.
-                string err = proc.StandardOutput.ReadToEnd();
+                string output = proc.StandardOutput.ReadToEnd();
                 proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 proc.Dispose();
 
                 // Either a non-zero exit code or " failed" in the output counts as a failed
                 // extraction, reported as error 301.
-                if ((exitCode != 0) || (err.IndexOf(" failed") >= 0)) {
+                if ((exitCode != 0) || (output.IndexOf(" failed") >= 0)) {
                     throw new GMException (301, null);
                 }
 

@@ -333,34 +333,32 @@ namespace GMViewerBL
 		private void ComputeSelectPaged()
 		{
 			int crtTopValue = itemsPerPage;
-			string strOrder = " ORDER BY ";
 			string strOrderInverted = " ORDER BY ";
+			string strOrder = " ORDER BY ";
 
-			string strSortDir, strSortDirInv;
+			string strSortDirInv, strSortDir;
 			if (sortDir == SortDirection.Asc)
 			{
-				// These names are swapped: strSortDir is the reversed direction and strSortDirInv
-				// is the one requested.
-				strSortDir = "DESC";
-				strSortDirInv = "ASC";
+				strSortDirInv = "DESC";
+				strSortDir = "ASC";
 			}
 			else
 			{
-				strSortDir = "ASC";
-				strSortDirInv = "DESC";
+				strSortDirInv = "ASC";
+				strSortDir = "DESC";
 			}
 			if (sortField != "")
 			{
 				string strField = sortField;
 				// The grid column SolutionText sorts on the query's Solution alias.
 				if (sortField == "SolutionText") strField = "Solution";
-				strOrder += "[" + strField + "] " + strSortDir + ", " + String.Format(m_defaultSort, strSortDir);
 				strOrderInverted += "[" + strField + "] " + strSortDirInv + ", " + String.Format(m_defaultSort, strSortDirInv);
+				strOrder += "[" + strField + "] " + strSortDir + ", " + String.Format(m_defaultSort, strSortDir);
 			} 
 			else 
 			{
-				strOrder += String.Format(m_defaultSort, strSortDir);
 				strOrderInverted += String.Format(m_defaultSort, strSortDirInv);
+				strOrder += String.Format(m_defaultSort, strSortDir);
 			}
 
 			// A page past the end is moved to the last page, and only that page's remainder is
@@ -375,7 +373,7 @@ namespace GMViewerBL
 			}
 
 			if (m_currentPage > 0 && crtTopValue>0)
-				m_selectPaged = "SELECT * FROM (SELECT TOP " + crtTopValue + " * FROM (SELECT * FROM (SELECT TOP " + (m_currentPage * itemsPerPage) + " * FROM (" + m_selectNonPaged + ") " + strOrderInverted + ") " + strOrder + ")) " + strOrderInverted;
+				m_selectPaged = "SELECT * FROM (SELECT TOP " + crtTopValue + " * FROM (SELECT * FROM (SELECT TOP " + (m_currentPage * itemsPerPage) + " * FROM (" + m_selectNonPaged + ") " + strOrder + ") " + strOrderInverted + ")) " + strOrder;
 			else m_selectPaged = "";
 		}
 
