@@ -33,7 +33,7 @@ namespace RenroNia
 			return 0;
 		}
 
-		private const int WM_SCROLL = 276;			// Horizontal scroll 
+		private const int WM_HSCROLL = 276;			// Horizontal scroll 
 		private const int WM_VSCROLL = 277;			// Vertical scroll 
 
 		private const int SB_LINEUP = 0;			// Scrolls one line up 
@@ -43,7 +43,7 @@ namespace RenroNia
 		private const int SB_PAGEUP = 2;			// Scrolls one page up 
 		private const int SB_PAGELEFT = 2;			// Scrolls left by the width of the window 
 		private const int SB_PAGEDOWN = 3;			// Scrolls one page down 
-		private const int SB_PAGERIGTH = 3;			// Scrolls right by the width of the window 
+		private const int SB_PAGERIGHT = 3;			// Scrolls right by the width of the window 
 		private const int SB_PAGETOP = 6;			// Scrolls to the upper left 
 		private const int SB_LEFT = 6;				// Scrolls to the left 
 		private const int SB_PAGEBOTTOM = 7;		// Scrolls to the lower right 
@@ -1594,22 +1594,22 @@ namespace RenroNia
 		/// </summary>
 		void DisplayWatermark(Graphics gr, Rectangle displayRect)
 		{
-			string img = resources.GetString("Watermark.Text");
+			string text = resources.GetString("Watermark.Text");
 			Font font = new Font("Times New Roman", 20, FontStyle.Regular);
 			Brush brush = new SolidBrush(Color.FromArgb(60, 0, 0, 0));
 			gr.RotateTransform(45);
 			double alfa = Math.PI/4;
 			int dx = 300;
 			int dy = 300;
-			int shiftX = -10;
-			int shiftY = 65;
+			int shiftY = -10;
+			int shiftX = 65;
 			for (int y = 0; (y+1) * dy < displayRect.Height + 50; y++)
 			{
 				for (int x = 0; (x+1) * dx < 50 + displayRect.Width ; x++)
 				{
-					double posx = displayRect.X + x*dx + shiftY;
-					double posy = displayRect.Y + y*dy + shiftX;
-					gr.DrawString(img, font, brush, (float)(posx*Math.Cos(-alfa) - posy*Math.Sin(-alfa)), (float)(posy*Math.Cos(-alfa) + posx*Math.Sin(-alfa)));
+					double posx = displayRect.X + x*dx + shiftX;
+					double posy = displayRect.Y + y*dy + shiftY;
+					gr.DrawString(text, font, brush, (float)(posx*Math.Cos(-alfa) - posy*Math.Sin(-alfa)), (float)(posy*Math.Cos(-alfa) + posx*Math.Sin(-alfa)));
 				}
 			}
 			gr.ResetTransform();
@@ -1798,8 +1798,8 @@ namespace RenroNia
 			printPreviewControl.Document = printDocument;
 			printPreviewControl.Location = new Point(0, 0);
 			Controls.Add(printPreviewControl);
-			printPreviewControl.BringToFront();;
-			printPreviewControl.BackColor = System.Drawing.Color.FromArgb(255, 237, 204);;
+			printPreviewControl.BringToFront();
+			printPreviewControl.BackColor = System.Drawing.Color.FromArgb(255, 237, 204);
 			printPreviewControl.Visible = true;
 			sc.IncludeWnd(printPreviewControl.Handle.ToInt32(), true);
 			sc.DecorateAs(printPreviewControl.Handle.ToInt32(),  2);			
@@ -1904,7 +1904,7 @@ namespace RenroNia
 					}
 					else
 					{
-						SendMessage(panelDisplay.Handle, WM_SCROLL, (IntPtr)SB_LEFT, IntPtr.Zero);								
+						SendMessage(panelDisplay.Handle, WM_HSCROLL, (IntPtr)SB_LEFT, IntPtr.Zero);								
 					}
 					break;
 				case Keys.End:
@@ -1914,14 +1914,14 @@ namespace RenroNia
 					}
 					else
 					{
-						SendMessage(panelDisplay.Handle, WM_SCROLL, (IntPtr)SB_RIGHT, IntPtr.Zero);								
+						SendMessage(panelDisplay.Handle, WM_HSCROLL, (IntPtr)SB_RIGHT, IntPtr.Zero);								
 					}
 					break;
 				case Keys.Left:
-					SendMessage(panelDisplay.Handle, WM_SCROLL, (IntPtr)SB_LINELEFT, IntPtr.Zero);								
+					SendMessage(panelDisplay.Handle, WM_HSCROLL, (IntPtr)SB_LINELEFT, IntPtr.Zero);								
 					break;
 				case Keys.Right:
-					SendMessage(panelDisplay.Handle, WM_SCROLL, (IntPtr)SB_LINERIGHT, IntPtr.Zero);								
+					SendMessage(panelDisplay.Handle, WM_HSCROLL, (IntPtr)SB_LINERIGHT, IntPtr.Zero);								
 					break;
 				default:
 					break;
