@@ -88,9 +88,9 @@ namespace RenroNia
 				selectedRow = iRow;
 			}
 
-			int iCol = gridResults.CurrentRowIndex;
-			if (iCol >= 0)
-				gridResults.CurrentRowIndex = iCol;
+			int currentRow = gridResults.CurrentRowIndex;
+			if (currentRow >= 0)
+				gridResults.CurrentRowIndex = currentRow;
 		}
 
 		//--------------------------- Article Lists ----------------------
@@ -552,28 +552,28 @@ namespace RenroNia
 
 		private void ExportCollection()
 		{
-			SaveFileDialog folderBrowser = new SaveFileDialog();
-			folderBrowser.Filter = "Fisiere colectie (*.xml)|*.xml";
-			folderBrowser.FileName = (string)((DataRowView)listCollections.SelectedItem)["Name"] + ".xml"; 
+			SaveFileDialog fileDialog = new SaveFileDialog();
+			fileDialog.Filter = "Fisiere colectie (*.xml)|*.xml";
+			fileDialog.FileName = (string)((DataRowView)listCollections.SelectedItem)["Name"] + ".xml"; 
 			
 			DialogResult dialogResult;
 			try
 			{
-				dialogResult = folderBrowser.ShowDialog(this);
+				dialogResult = fileDialog.ShowDialog(this);
 			}
 			catch
 			{
 				// If the dialog fails with the suggested name built from the collection name, it
 				// is opened again with no name.
-				folderBrowser.FileName = "";
-				dialogResult = folderBrowser.ShowDialog(this);
+				fileDialog.FileName = "";
+				dialogResult = fileDialog.ShowDialog(this);
 			}
 
 			if (DialogResult.OK == dialogResult)
 			{
 				try
 				{
-					collections.Export((int)((DataRowView)listCollections.SelectedItem)["CollectionId"], folderBrowser.FileName);
+					collections.Export((int)((DataRowView)listCollections.SelectedItem)["CollectionId"], fileDialog.FileName);
 				}
 				catch (GMException ex)
 				{
@@ -584,18 +584,18 @@ namespace RenroNia
 
 		private void ImportCollection()
 		{
-			OpenFileDialog folderBrowser = new OpenFileDialog();
-			folderBrowser.Filter = "Fisiere colectie (*.xml)|*.xml";
-			if (DialogResult.OK == folderBrowser.ShowDialog(this))
+			OpenFileDialog fileDialog = new OpenFileDialog();
+			fileDialog.Filter = "Fisiere colectie (*.xml)|*.xml";
+			if (DialogResult.OK == fileDialog.ShowDialog(this))
 			{
 				// The new collection's name defaults to the imported file's name without its
 				// extension, with no user.
-				NewCollection newCollection = new NewCollection(Path.GetFileNameWithoutExtension(folderBrowser.FileName), "", sc);
+				NewCollection newCollection = new NewCollection(Path.GetFileNameWithoutExtension(fileDialog.FileName), "", sc);
 				if (DialogResult.OK == newCollection.ShowDialog(this))
 				{
 					try
 					{
-						collections.Import(folderBrowser.FileName, newCollection.collectionName, newCollection.userName);
+						collections.Import(fileDialog.FileName, newCollection.collectionName, newCollection.userName);
 						FillCollectionsList();
 						EnableCollectionButtons(listCollections.SelectedIndex >= 0);
 					}
@@ -606,7 +606,7 @@ namespace RenroNia
 				}
 				newCollection.Dispose();
 			}
-			folderBrowser.Dispose();
+			fileDialog.Dispose();
 		}
 
 		//-------------------------- Collection content -------------
@@ -703,7 +703,6 @@ namespace RenroNia
 		{
 			try
 			{
-				ResourceManager resourceManager = new ResourceManager("GMViewer.Messages",System.Reflection.Assembly.GetExecutingAssembly());
 				if (selectedCollection >= 0)
 				{
 					collections.Update(selectedCollection, textCollectionName.Text, comboCollectionUser.Text);

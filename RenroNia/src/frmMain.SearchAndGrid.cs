@@ -23,15 +23,15 @@ namespace RenroNia
 			
 			int intSelectedValue = (int)ddlType.SelectedValue;
 
-			((DataTable)(searchData.ArticleSubTypes)).DefaultView.RowFilter = "ArticleTypeId=0 or ArticleTypeId=" + intSelectedValue.ToString();
+			searchData.ArticleSubTypes.DefaultView.RowFilter = "ArticleTypeId=0 or ArticleTypeId=" + intSelectedValue.ToString();
 			ddlSubType.SelectedIndex = 0;
 						
 			// Each case decides which filters apply to that type. btnSearch_Click reads only
 			// enabled controls, so a disabled filter is sent as 0 or an empty string whatever it
 			// shows.
-			switch (intSelectedValue)
+			switch ((GridDisplayTypes)intSelectedValue)
 			{
-				case 1: // Problemă
+				case GridDisplayTypes.Problema:
 				{
 					ddlSubType.Enabled = true;
 					ddlLanguage.Enabled = true;
@@ -43,7 +43,7 @@ namespace RenroNia
 					ddlHasSolution.Enabled = true;
 					break;
 				}
-				case 3: // Articol
+				case GridDisplayTypes.Articol:
 				{
 					ddlSubType.Enabled = true;
 					ddlLanguage.Enabled = true;
@@ -55,7 +55,7 @@ namespace RenroNia
 					ddlHasSolution.Enabled = false;
 					break;
 				}
-				case 2: // Erata
+				case GridDisplayTypes.Concurs:
 				{
 					ddlSubType.Enabled = true;
 					ddlLanguage.Enabled = true;
@@ -67,7 +67,7 @@ namespace RenroNia
 					ddlHasSolution.Enabled = false;
 					break;
 				}
-				case 6: // Rezolvitori
+				case GridDisplayTypes.Erata:
 				{
 					ddlSubType.Enabled = false;
 					ddlLanguage.Enabled = false;
@@ -79,7 +79,7 @@ namespace RenroNia
 					ddlHasSolution.Enabled = false;
 					break;
 				}
-				case 7: // Sursa
+				case GridDisplayTypes.Rezolvitori:
 				{
 					ddlSubType.Enabled = false;
 					ddlLanguage.Enabled = false;
@@ -238,9 +238,10 @@ namespace RenroNia
 				ClearSelectedItems();
 				results.Fill(resultsData, selectedElements);
 
-				// Type 0 means any type and is shown with display type 13. Other type ids are used
-				// directly as GridDisplayTypes values, so the two numberings must stay aligned.
-				ShowResultColumns((GridDisplayTypes)(intCurrentType == 0 ? 13 : intCurrentType));
+				// Type 0 means any type and is shown with display type CautareToate. Other type ids
+				// are used directly as GridDisplayTypes values, so the two numberings must stay
+				// aligned.
+				ShowResultColumns(intCurrentType == 0 ? GridDisplayTypes.CautareToate : (GridDisplayTypes)intCurrentType);
 				
 				RefreshResultsPages();
 
@@ -681,9 +682,9 @@ namespace RenroNia
 		{
 			//toggle selectie record
 
-			Point a = gridResults.PointToClient(Control.MousePosition);
+			Point point = gridResults.PointToClient(Control.MousePosition);
 			
-			DataGrid.HitTestInfo hit = gridResults.HitTest(a); 			
+			DataGrid.HitTestInfo hit = gridResults.HitTest(point); 			
 
 			// Only the checkbox column toggles. The null and row-range checks skip the new-row
 			// line and clicks below the data.
@@ -699,9 +700,9 @@ namespace RenroNia
 
 		private void gridResults_DoubleClick(object sender, System.EventArgs e)
 		{
-			Point a = gridResults.PointToClient(Control.MousePosition);
+			Point point = gridResults.PointToClient(Control.MousePosition);
 			
-			DataGrid.HitTestInfo hit = gridResults.HitTest(a); 			
+			DataGrid.HitTestInfo hit = gridResults.HitTest(point); 			
 			
 			if (
 				(hit.Type == DataGrid.HitTestType.Cell) && 
@@ -712,7 +713,7 @@ namespace RenroNia
 				string[] ids = new string[1];
 				// The grid row index is read through DefaultView, so the id matches the row as
 				// displayed in its current order.
-				ids[0] = (string)((DataTable)(resultsData.Results)).DefaultView[hit.Row]["AutoId"];
+				ids[0] = (string)resultsData.Results.DefaultView[hit.Row]["AutoId"];
 
 				ShowViewArticles(ids);
 			}
@@ -758,9 +759,9 @@ namespace RenroNia
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				Point a = gridResults.PointToClient(Control.MousePosition);
+				Point point = gridResults.PointToClient(Control.MousePosition);
 			
-				DataGrid.HitTestInfo hit = gridResults.HitTest(a); 			
+				DataGrid.HitTestInfo hit = gridResults.HitTest(point); 			
 
 				// Column 0 is the selection checkbox and column 9 is excluded as well, so clicks
 				// on these headers never change the sort. Any other header click re-runs the query
@@ -796,8 +797,8 @@ namespace RenroNia
 						this.DeleteSortSign();
 						results.sortField = gridResults.TableStyles[0].GridColumnStyles[hit.Column].MappingName;
 						results.sortDir = GMViewerBL.GMBase.SortDirection.Asc;
-						DataGridColumnStyle f = (DataGridColumnStyle)gridResults.TableStyles[0].GridColumnStyles[hit.Column];
-						f.HeaderText = f.HeaderText + "   " + arrow;
+						DataGridColumnStyle column = gridResults.TableStyles[0].GridColumnStyles[hit.Column];
+						column.HeaderText = column.HeaderText + "   " + arrow;
 					}
 					// The grid is refilled from the data source after every sort change, so
 					// sorting goes through results rather than the grid's own sorting.

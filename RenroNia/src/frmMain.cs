@@ -222,7 +222,7 @@ namespace RenroNia
 			// Reading Handle creates the native window, so these calls must follow
 			// InitializeComponent. The include, custom-skin and exclude lists are set up before
 			// the second ApplySkin.
-			sc.IncludeWnd(((int) base.Handle), true);
+			sc.IncludeWnd(((int) this.Handle), true);
 			sc.IncludeWnd(((int) tabctrlNavigation.Handle), true);
 			sc.IncludeWnd(((int) tabCollections.Handle), true);
 			sc.IncludeWnd(((int) tabCronology.Handle), true);
@@ -627,7 +627,7 @@ namespace RenroNia
 		//
 		private void treeCategory_Layout(object sender, LayoutEventArgs e)
 		{
-			const int runOnceOnly=128;
+			const int TVS_NOTOOLTIPS=128;
 			const int GWL_STYLE = -16;
 
 			// GWL_STYLE reads the window style. The bit is set and then cleared from the value
@@ -637,8 +637,8 @@ namespace RenroNia
 			if (!this.treeCategory.IsHandleCreated)
 				return;
 			int lStyle = GetWindowLong(this.treeCategory.Handle, GWL_STYLE);
-			SetWindowLong(this.treeCategory.Handle, GWL_STYLE, lStyle | runOnceOnly);
-			SetWindowLong(this.treeCategory.Handle, GWL_STYLE, lStyle &~ runOnceOnly);
+			SetWindowLong(this.treeCategory.Handle, GWL_STYLE, lStyle | TVS_NOTOOLTIPS);
+			SetWindowLong(this.treeCategory.Handle, GWL_STYLE, lStyle &~ TVS_NOTOOLTIPS);
 
 		}
 
